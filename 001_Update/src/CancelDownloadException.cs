@@ -1,0 +1,10 @@
+namespace Update
+{
+    public class CancelDownloadException : System.Exception
+    {
+        public CancelDownloadException()
+        {
+        }
+
+    }
+}

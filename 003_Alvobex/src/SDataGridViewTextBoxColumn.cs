@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace Alvobex
+{
+    /// <summary>
+    /// Adds TextCode, a number identifying this column's translatable header text.
+    /// </summary>
+    public class SDataGridViewTextBoxColumn : DataGridViewTextBoxColumn
+    {
+        public int TextCode { get; set; }
+    }
+}
