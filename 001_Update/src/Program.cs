@@ -75,7 +75,6 @@ namespace Update
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new FrmUpdateFirst());
 
             if (Environment.CommandLine.IndexOf("#") == -1)
             {
@@ -86,7 +85,9 @@ namespace Update
 
             string[] sa = Environment.CommandLine.Split('#');
             SoftwareDirectory = sa[1];
-            SoftwarePath = sa[2];
+            SoftwarePath = sa[2].Trim('"', ' ');
+
+            Application.Run(new FrmUpdateFirst());
         }
 
         public static void ExitUpdate()

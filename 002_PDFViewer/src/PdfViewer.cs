@@ -258,10 +258,10 @@ namespace PDFViewer
             this.InitialShowPage();
 
             this.picHeader.Visible = true;
-            // Changing Top twice raises LocationChanged on picHeader, which runs the lazy-load
-            // check for it, and leaves it where it was.
-            this.picHeader.Top -= 1;
-            this.picHeader.Top += 1;
+            // Changing VirtualTop twice raises LocationChanged on every box, which runs the
+            // lazy-load check for each, and leaves them where they were.
+            this.picHeader.VirtualTop -= 1;
+            this.picHeader.VirtualTop += 1;
         }
 
         private void LoadPdfBookMarks()
@@ -374,8 +374,8 @@ namespace PDFViewer
             var itm = e.Node.Tag as PDFLibNet.LinkDest;
             // LinkDest.Page is treated as one-based, and ScrollToSpecificPage takes a zero-based
             // index.
-            this.CurrentPageNumber = itm.Page - 1;
-            this.ScrollToSpecificPage(this.CurrentPageNumber);
+            this.CurrentPageNumber = itm.Page;
+            this.ScrollToSpecificPage(this.CurrentPageNumber - 1);
         }
 
         private int GetApproprirateHeight(double orginalWidth, double orginalHeight, double currentWidth)
@@ -653,7 +653,7 @@ namespace PDFViewer
         }
 
         /// <summary>
-        /// Builds one box per page, all sized from a single rendered page, the one at index
+        /// Builds one box per page, all sized from a single rendered page, the one numbered
         /// CurrentPageNumber. The boxes start hidden, and PicBox_LocationChange loads them.
         /// </summary>
         public void InitialShowPage()
@@ -663,7 +663,7 @@ namespace PDFViewer
             int _t = 10;
             lstPic = new List<PictureBox>();
 
-            currentPageImage = RenderPage(CurrentPageNumber);
+            currentPageImage = RenderPage(CurrentPageNumber - 1);
             realWidth = currentPageImage.Width;
             realHeight = currentPageImage.Height;
 
@@ -949,7 +949,7 @@ namespace PDFViewer
             // example, Value 7 on a 1275x1650 page gives 892x1155. Sizes above 32767 would
             // overflow Convert.ToInt16.
             float tmpVal = 10 / (float)trackBar1.Value;
-            lblZoom.Text = Convert.ToInt32(100 - (tmpVal * 100) + 100) + " % ";
+            lblZoom.Text = trackBar1.Value * 10 + " % ";
             if (picHeader != null)
             {
                 // Suppresses PicBox_LocationChange while the sizes and scroll range change, so the

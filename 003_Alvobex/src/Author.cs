@@ -66,18 +66,18 @@ namespace Alvobex
             command.Parameters.Add("@Author_SiteID", OleDbType.BSTR).Value = Author_SiteID;
             command.Parameters.Add("@AuthorName_Fa", OleDbType.BSTR).Value = AuthorName_Fa;
             command.Parameters.Add("@AuthorName_Ar", OleDbType.BSTR).Value = AuthorName_Ar;
-            command.Parameters.Add("@AuthorName_En", OleDbType.BSTR).Value = AuthorName_En;
             command.Parameters.Add("@AuthorName_Ur", OleDbType.BSTR).Value = AuthorName_Ur;
-            command.Parameters.Add("@AuthorName_Ta", OleDbType.BSTR).Value = AuthorName_Ta;
-            command.Parameters.Add("@AuthorName_Pa", OleDbType.BSTR).Value = AuthorName_Pa;
             command.Parameters.Add("@AuthorName_My", OleDbType.BSTR).Value = AuthorName_My;
+            command.Parameters.Add("@AuthorName_Pa", OleDbType.BSTR).Value = AuthorName_Pa;
+            command.Parameters.Add("@AuthorName_En", OleDbType.BSTR).Value = AuthorName_En;
+            command.Parameters.Add("@AuthorName_Ta", OleDbType.BSTR).Value = AuthorName_Ta;
             command.Parameters.Add("@Body_Fa", OleDbType.BSTR).Value = Body_Fa;
             command.Parameters.Add("@Body_Ar", OleDbType.BSTR).Value = Body_Ar;
-            command.Parameters.Add("@Body_En", OleDbType.BSTR).Value = Body_En;
             command.Parameters.Add("@Body_Ur", OleDbType.BSTR).Value = Body_Ur;
-            command.Parameters.Add("@Body_Ta", OleDbType.BSTR).Value = Body_Ta;
-            command.Parameters.Add("@Body_Pa", OleDbType.BSTR).Value = Body_Pa;
             command.Parameters.Add("@Body_My", OleDbType.BSTR).Value = Body_My;
+            command.Parameters.Add("@Body_Pa", OleDbType.BSTR).Value = Body_Pa;
+            command.Parameters.Add("@Body_En", OleDbType.BSTR).Value = Body_En;
+            command.Parameters.Add("@Body_Ta", OleDbType.BSTR).Value = Body_Ta;
             // A null ImageLink is stored as an empty string, so this insert never writes null for
             // that column.
             command.Parameters.Add("@ImageLink", OleDbType.BSTR).Value = ImageLink != null ? ImageLink : "";

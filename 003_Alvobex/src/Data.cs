@@ -265,7 +265,7 @@ namespace Alvobex
                     DataTable tmpData = new DataTable();
                     com.Connection = connect;
                     OleDbDataAdapter dap = new OleDbDataAdapter(com);
-                    Data._translatorsDataTable.Clear();
+                    tmpData.Clear();
                     dap.Fill(tmpData);
                     return tmpData;
                 }

@@ -246,7 +246,7 @@ namespace Alvobex
             foreach (TreeNode node in nodes)
             {
                 // Book nodes are never matched, but their children are still searched.
-                if ((node as STreeNode).NodeType != Misatix.NodeType.Book)
+                if ((node as STreeNode).NodeType != STreeNodeType.Book)
                 {
 
                     foreach (string searchKey in searchKeys)

@@ -3,6 +3,8 @@ using System;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Data;
+using System.Linq;
+using System.Xml.Linq;
 namespace Alvobex
 {
     /// <summary>
@@ -38,12 +40,27 @@ namespace Alvobex
         public Guid UID { get; set; }
 
         /// <summary>
+        /// Connection string of the message server: the appSetting MessageServerConnectionString of the
+        /// program's own config file, also when its classes run under another program (a test runner).
+        /// </summary>
+        static string RemoteConnectionString
+        {
+            get
+            {
+                XDocument config = XDocument.Load(typeof(MisatixMessage).Assembly.Location + ".config");
+                XElement setting = config.Root.Element("appSettings").Elements("add")
+                    .First(e => (string)e.Attribute("key") == "MessageServerConnectionString");
+                return (string)setting.Attribute("value");
+            }
+        }
+
+        /// <summary>
         /// Sends only title, bodies and UID to the stored procedure; ID and RegisterDate are not
         /// passed.
         /// </summary>
         public void SaveToRemoteDataBase()
         {
-            using (SqlConnection conn = new SqlConnection("server=203.0.113.10,1433;initial catalog=Misatix_DB;user ID=YOUR_DB_USER;pwd=YOUR_DB_PASSWORD;"))
+            using (SqlConnection conn = new SqlConnection(RemoteConnectionString))
             {
                 using (SqlCommand cmd = new SqlCommand("SP_RegisterMessage", conn))
                 {
@@ -152,7 +169,7 @@ namespace Alvobex
         {
             try
             {
-                using (SqlConnection conn = new SqlConnection("server=203.0.113.10,1433;initial catalog=Misatix_DB;user ID=YOUR_DB_USER;pwd=YOUR_DB_PASSWORD;"))
+                using (SqlConnection conn = new SqlConnection(RemoteConnectionString))
                 {
                     // With no local messages the last ID is -1, so every server message is
                     // counted.
@@ -189,7 +206,7 @@ namespace Alvobex
             // All rows are loaded before any local insert, so the remote connection is closed
             // while saving.
             DataTable tbl = new DataTable();
-            using (SqlConnection conn = new SqlConnection("server=203.0.113.10,1433;initial catalog=Misatix_DB;user ID=YOUR_DB_USER;pwd=YOUR_DB_PASSWORD;"))
+            using (SqlConnection conn = new SqlConnection(RemoteConnectionString))
             {
                 using (SqlCommand cmd = new SqlCommand("SELECT * FROM Messages WHERE ID > @LastMessageID", conn))
                 {

@@ -1,0 +1,4 @@
+// FrmMessages.cs imports this namespace and uses nothing from it.
+namespace EvlaTo
+{
+}
