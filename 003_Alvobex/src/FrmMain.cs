@@ -281,6 +281,9 @@ namespace Alvobex
                     break;
                 }
             }
+            Thread checkMessageThread = new Thread(CheckNewMessage);
+            checkMessageThread.IsBackground = true;
+            checkMessageThread.Start();
         }
         private void CheckNewMessage()
         {
@@ -340,9 +343,29 @@ namespace Alvobex
                 btnBookList_Click(null, null);
             lastClickTime = System.DateTime.Now;
         }
+        /// <summary>
+        /// Gives an open screen its taskbar button, after those already there. The button's Tag is
+        /// the form and the form's Tag is the button. Choosing the button brings the form forward;
+        /// the button is checked while its form is active and goes when the form closes.
+        /// </summary>
         public void SetFormToTaskBar(Form frm, string title)
         {
-
+            SRadioButton rdo = new SRadioButton();
+            rdo.Appearance = Appearance.Button;
+            rdo.AutoSize = true;
+            rdo.Dock = DockStyle.Left;
+            rdo.Text = title;
+            rdo.Image = imageList_Tskbar.Images[frm is FrmBookList ? 0 : frm is FrmNoteManager ? 3 : frm is FrmNews ? 4 : frm is FrmMessages ? 5 : frm is FrmHelp ? 6 : frm is FrmSearchInBooks ? 7 : 1];
+            rdo.TextImageRelation = TextImageRelation.ImageBeforeText;
+            rdo.Tag = frm;
+            frm.Tag = rdo;
+            rdo.CheckedChanged += (s, e) => { if (rdo.Checked) frm.Activate(); };
+            frm.Activated += (s, e) => rdo.Checked = true;
+            frm.Deactivate += (s, e) => rdo.Checked = false;
+            frm.FormClosed += (s, e) => rdo.Dispose();
+            pnlTaskBar.Controls.Add(rdo);
+            pnlTaskBar.Controls.SetChildIndex(rdo, 1);
+            rdo.Checked = ActiveMdiChild == frm;
         }
         public void AddToOpenBookMenu(Form frm)
         {
@@ -872,12 +895,12 @@ namespace Alvobex
 
         private void btnAndroid_Click(object sender, EventArgs e)
         {
-            Process.Start("https://play.google.com/store/apps/developer?id=Example+Books");
+            OpenLink("https://play.google.com/store/apps/developer?id=Example+Books");
         }
 
         private void button3_Click(object sender, EventArgs e)
         {
-            Process.Start("https://itunes.apple.com/us/artist/example-books/id000000000");
+            OpenLink("https://itunes.apple.com/us/artist/example-books/id000000000");
         }
 
         private void btnAndroid_MouseEnter(object sender, EventArgs e)
@@ -1083,27 +1106,27 @@ namespace Alvobex
 
         private void tsmiMisatixWebsite_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.examplebooks.example/");
+            OpenLink("http://www.examplebooks.example/");
         }
 
         private void tsmiMisatixFaceBook_Click(object sender, EventArgs e)
         {
-            Process.Start("https://www.facebook.com/examplebooks");
+            OpenLink("https://www.facebook.com/examplebooks");
         }
 
         private void tsmiMisatixTwitter_Click(object sender, EventArgs e)
         {
-            Process.Start("https://twitter.com/examplebooks");
+            OpenLink("https://twitter.com/examplebooks");
         }
 
         private void tsmiMisatixYoutube_Click(object sender, EventArgs e)
         {
-            Process.Start("https://www.youtube.com/user/examplebooks");
+            OpenLink("https://www.youtube.com/user/examplebooks");
         }
 
         private void tsmiMisatixRss_Click(object sender, EventArgs e)
         {
-            Process.Start("http://examplebooks.example/feed/fa/index.xml");
+            OpenLink("http://examplebooks.example/feed/fa/index.xml");
         }
 
         private void btnDeleteAuthors_Click(object sender, EventArgs e)
@@ -1123,12 +1146,24 @@ namespace Alvobex
 
         private void tsmiTelegram_Click(object sender, EventArgs e)
         {
-            Process.Start("http://telegram.me/examplebooks");
+            OpenLink("http://telegram.me/examplebooks");
         }
 
         private void tnsiNewsletter_Click(object sender, EventArgs e)
         {
-            Process.Start("http://examplebooks.us10.list-manage.com/subscribe?u=YOUR_LIST_USER_ID&id=YOUR_LIST_ID");
+            OpenLink("http://examplebooks.us10.list-manage.com/subscribe?u=YOUR_LIST_USER_ID&id=YOUR_LIST_ID");
+        }
+
+        /// <summary>
+        /// Opens the address in the system's browser. Mono on Linux does not hand an address
+        /// given to Process.Start on to the browser, so there it goes to xdg-open.
+        /// </summary>
+        internal static void OpenLink(string url)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + url + "\"");
+            else
+                Process.Start(url);
         }
 
         private void RdoNormalScreenMode_KeyDown(object sender, KeyEventArgs e)
@@ -1172,6 +1207,7 @@ namespace Alvobex
             FrmSearchInBooks frm = new FrmSearchInBooks();
             frm.MdiParent = this;
             frm.Show();
+            Program.MainForm.SetFormToTaskBar(frm, Languages.GetTextByCode(16));
         }
 
         private void SearchSToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1179,6 +1215,7 @@ namespace Alvobex
             FrmSearchInBooks frm = new FrmSearchInBooks();
             frm.MdiParent = this;
             frm.Show();
+            Program.MainForm.SetFormToTaskBar(frm, Languages.GetTextByCode(16));
         }
 
         private void FrmMain_Enter(object sender, EventArgs e)
@@ -1566,6 +1603,7 @@ namespace Alvobex
             resources.ApplyResources(this.androidToolStripMenuItem, "androidToolStripMenuItem");
             this.androidToolStripMenuItem.Name = "androidToolStripMenuItem";
             this.androidToolStripMenuItem.TextCode = 0;
+            this.androidToolStripMenuItem.Click += new EventHandler(this.btnAndroid_Click);
             // 
             // tsmiIosVersion
             // 
@@ -1581,6 +1619,7 @@ namespace Alvobex
             resources.ApplyResources(this.iOSToolStripMenuItem, "iOSToolStripMenuItem");
             this.iOSToolStripMenuItem.Name = "iOSToolStripMenuItem";
             this.iOSToolStripMenuItem.TextCode = 0;
+            this.iOSToolStripMenuItem.Click += new EventHandler(this.button3_Click);
             // 
             // tsmiExit
             // 
@@ -1649,6 +1688,7 @@ namespace Alvobex
             resources.ApplyResources(this.toolStripMenuItem2, "toolStripMenuItem2");
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.TextCode = 61;
+            this.toolStripMenuItem2.Click += new EventHandler(this.btnContactUs_Click);
             // 
             // backupAndRestoreSToolStripMenuItem
             // 

@@ -166,7 +166,7 @@ namespace Alvobex
             gvMessages.Columns[1].Width = clumOrginalSize1 + (gridWidth *4) + remainder;
             gvMessages.Columns[2].Width = clumOrginalSize2 + (gridWidth * 4);
             gvMessages.Columns[3].Width = clumOrginalSize3 + (gridWidth * 2);
-            gvMessages.Columns[0].Width = clumOrginalSize0 + (gridWidth * 2) + remainder; 
+            gvMessages.Columns[0].Width = clumOrginalSize0 + (gridWidth * 2); 
         }
 
         private void FrmMessages_KeyDown(object sender, KeyEventArgs e)

@@ -1,15 +1,20 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Alvobex.Tests
 {
     /// <summary>
-    /// Job 12, server side: MisatixMessage against the message server stand-in (MessageServer.exe on
-    /// 127.0.0.1:1433, as the program's config names it), started here when it is not running.
+    /// Job 12: MisatixMessage and the message screens against the message server stand-in
+    /// (MessageServer.exe on 127.0.0.1:1433, as the program's config names it), started here when it
+    /// is not running.
     /// </summary>
     public class MessageServerTests : IDisposable
     {
@@ -22,6 +27,7 @@ namespace Alvobex.Tests
         {
             _fresh = _db + ".fresh";
             File.Copy(_db, _fresh, true);
+            Languages.LoadLanguage("farsi");
             if (Listening())
                 return;
             string exe = Path.Combine(Path.GetDirectoryName(typeof(MisatixMessage).Assembly.Location), "MessageServer.exe");
@@ -68,6 +74,137 @@ namespace Alvobex.Tests
 
             Assert.Equal(1, MisatixMessage.GetNewMessages());
             Assert.Equal(count + 1, MisatixMessage.GetLastMessageID());
+        }
+
+        private static void Register(string title)
+        {
+            new MisatixMessage { Title = title, Body = "{\\rtf1 \\u1605?\\u1578?\\u1606?}", UnformattedBody = "متن", UID = Guid.NewGuid() }.SaveToRemoteDataBase();
+        }
+
+        /// <summary>
+        /// Runs act, then the message loop until done holds; each message box that comes up is
+        /// answered OK, and its texts are returned.
+        /// </summary>
+        private static List<string> Run(Action act, Func<bool> done)
+        {
+            List<string> boxes = new List<string>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    FrmMessage box = Application.OpenForms.OfType<FrmMessage>().FirstOrDefault(f => f.Visible);
+                    if (box == null)
+                        return;
+                    boxes.Add(box.Controls.OfType<Label>().Single().Text);
+                    ((Button)box.AcceptButton).PerformClick();
+                };
+                timer.Start();
+                act();
+                DateTime end = DateTime.Now.AddSeconds(30);
+                while (!done() && DateTime.Now < end)
+                    Application.DoEvents();
+            }
+            Assert.True(done());
+            return boxes;
+        }
+
+        private static void Click(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        private static DataGridView Grid(FrmMessages list)
+        {
+            return (DataGridView)list.Controls.Find("gvMessages", true).Single();
+        }
+
+        private static DataGridViewRow Row(FrmMessages list, string title)
+        {
+            return Grid(list).Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string)r.Cells[1].Value == title);
+        }
+
+        private static FrmMessages OpenList(Form parent)
+        {
+            FrmMessages list = new FrmMessages { MdiParent = parent };
+            Run(list.Show, () => Grid(list).DataSource != null);
+            return list;
+        }
+
+        [Fact]
+        public void AtStartTheProgramOffersTheNewMessagesAndListsThem()
+        {
+            string title = "پیام " + Guid.NewGuid() + " ";
+            Register(title);
+            FrmMain main = new FrmMain();
+            try
+            {
+                List<string> boxes = Run(main.Show, () => Application.OpenForms.OfType<FrmMessages>().Any(f => Grid(f).DataSource != null));
+
+                string prompt = Assert.Single(boxes);
+                Assert.True(int.Parse(prompt.Split(' ')[0]) > 0);
+                Assert.EndsWith(Languages.GetTextByCode(33), prompt);
+                FrmMessages list = main.MdiChildren.OfType<FrmMessages>().Single();
+                Assert.NotNull(Row(list, title));
+                list.Close();
+            }
+            finally
+            {
+                main.Dispose();
+            }
+        }
+
+        [Fact]
+        public void AMessageOpensIsMarkedReadAndIsDeleted()
+        {
+            string title = "پیام " + Guid.NewGuid() + " ";
+            Register(title);
+            MisatixMessage.GetNewMessages();
+            // The list's columns fit a window as wide as the main one.
+            using (Form parent = new Form { IsMdiContainer = true, Width = 1300, Height = 800 })
+            {
+                parent.Show();
+                FrmMessages list = OpenList(parent);
+                Assert.False((bool)Row(list, title).Cells[5].Value);
+                Row(list, title).Selected = true;
+                Click(list, "btnShowMessage_Click");
+                FrmRegisterNewMessage shown = parent.MdiChildren.OfType<FrmRegisterNewMessage>().Single();
+                Assert.Equal(title, shown.Controls.OfType<TextBox>().Single().Text);
+                Assert.Equal("متن", shown.Controls.OfType<Editor>().Single().UnformattedText.Trim());
+                shown.Close();
+                list.Close();
+
+                list = OpenList(parent);
+                Assert.True((bool)Row(list, title).Cells[5].Value);
+                Grid(list).ClearSelection();
+                Row(list, title).Selected = true;
+                Assert.Single(Run(() => Click(list, "tpAllBook_btnDelete_Click"), () => true));
+                Assert.Null(Row(list, title));
+                list.Close();
+
+                list = OpenList(parent);
+                Assert.Null(Row(list, title));
+                list.Close();
+            }
+        }
+
+        [Fact]
+        public void AMessageWrittenInTheProgramReachesTheServerAndIsListed()
+        {
+            MisatixMessage.GetNewMessages();
+            string title = "نامه " + Guid.NewGuid();
+            FrmRegisterNewMessage form = new FrmRegisterNewMessage(null);
+            form.Controls.OfType<TextBox>().Single().Text = title;
+            form.Controls.OfType<Editor>().Single().UnformattedText = "متن نامه";
+            form.Show();
+
+            List<string> boxes = Run(() => Click(form, "btnSend_Click"), () => form.IsDisposed);
+
+            Assert.Equal(Languages.GetTextByCode(1525), Assert.Single(boxes));
+            Assert.Equal(1, MisatixMessage.GetNewMessages());
+            // The list shows only titles that end in a space; the form adds it.
+            FrmMessages list = OpenList(null);
+            Assert.Equal("متن نامه", Row(list, title + " ").Cells[2].Value);
+            list.Close();
         }
     }
 }

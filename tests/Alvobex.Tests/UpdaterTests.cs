@@ -63,7 +63,10 @@ namespace Alvobex.Tests
             File.WriteAllBytes(Path.Combine(src, "sub", "data.bin"), data);
             string zipPath = src + ".zip";
             ZipFile.CreateFromDirectory(src, zipPath);
-            return File.ReadAllBytes(zipPath);
+            byte[] zip = File.ReadAllBytes(zipPath);
+            Directory.Delete(src, true);
+            File.Delete(zipPath);
+            return zip;
         }
 
         private static void RunUntilClosed(Form form, EventHandler onTick)
@@ -95,6 +98,7 @@ namespace Alvobex.Tests
             Assert.Equal(200000, new FileInfo(Path.Combine(dir, "sub", "data.bin")).Length);
             for (int i = 0; i < 50 && !File.Exists(Path.Combine(dir, "started")); i++) Thread.Sleep(100);
             Assert.True(File.Exists(Path.Combine(dir, "started")));
+            Directory.Delete(dir, true);
         }
 
         [Fact]
@@ -123,6 +127,7 @@ namespace Alvobex.Tests
             Assert.True(asked);
             Assert.Equal(new[] { "app.sh", "readme.txt" }, Directory.GetFileSystemEntries(dir).Select(Path.GetFileName).OrderBy(n => n));
             Assert.Equal("old", File.ReadAllText(Path.Combine(dir, "readme.txt")));
+            Directory.Delete(dir, true);
         }
     }
 }
