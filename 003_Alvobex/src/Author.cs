@@ -161,8 +161,8 @@ namespace Alvobex
 
         /// <summary>
         /// The image file is named by the site ID alone, with no extension. Returns null when the
-        /// file is missing or cannot be loaded. Image.FromFile keeps the file open until the caller
-        /// disposes the image.
+        /// file is missing or cannot be loaded. The file is read into memory, so it is not held
+        /// open.
         /// </summary>
         public Image GetAuthorImage()
         {
@@ -170,7 +170,7 @@ namespace Alvobex
 
             try
             {
-                return File.Exists(filename) ? Image.FromFile(filename) : null;
+                return File.Exists(filename) ? Image.FromStream(new MemoryStream(File.ReadAllBytes(filename))) : null;
             }
             catch { return null; }
 
@@ -183,7 +183,7 @@ namespace Alvobex
 
             try
             {
-                return File.Exists(filename) ? Image.FromFile(filename) : null;
+                return File.Exists(filename) ? Image.FromStream(new MemoryStream(File.ReadAllBytes(filename))) : null;
             }
             catch { return null; }
 

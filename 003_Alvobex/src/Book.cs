@@ -140,6 +140,8 @@ namespace Alvobex
             }
             catch
             {
+                // The shared view must show every book again, as on success.
+                Data.BookDataTable.DefaultView.RowFilter = "";
                 return null;
             }
         }
@@ -400,12 +402,11 @@ namespace Alvobex
         {
             try
             {
-                // The image file is named by the bare site id, with no extension. Image.FromFile
-                // keeps the file open while the returned Image is alive. Any load failure returns
-                // null.
+                // The image file is named by the bare site id, with no extension. It is read into
+                // memory, so the file stays free to be replaced. Any load failure returns null.
                 string imageFile = GetBookImageDirectory() + book_siteID;
                 if (System.IO.File.Exists(imageFile))
-                    return Image.FromFile(imageFile);
+                    return Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(imageFile)));
             }
             catch { return null; }
             return null;

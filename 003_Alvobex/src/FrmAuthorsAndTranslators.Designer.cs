@@ -107,7 +107,7 @@ namespace Alvobex
             this.tpAuthors.Size = new System.Drawing.Size(1240, 672);
             this.tpAuthors.TabIndex = 0;
             this.tpAuthors.Text = "لیست مؤلفین";
-            this.tpAuthors.TextCode = 0;
+            this.tpAuthors.TextCode = 1131;
             // 
             // tpAuthors_grp3
             // 
@@ -357,6 +357,7 @@ namespace Alvobex
             this.Name = "FrmAuthorsAndTranslators";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "FrmAuthorsAndTranslators";
+            this.TextCode = 1131;
             this.Load += new System.EventHandler(this.FrmAuthorsAndTranslators_Load);
             this.tcBookList.ResumeLayout(false);
             this.tpAuthors.ResumeLayout(false);

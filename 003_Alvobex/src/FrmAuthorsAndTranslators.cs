@@ -20,6 +20,7 @@ namespace Alvobex
         public FrmAuthorsAndTranslators()
         {
             InitializeComponent();
+            SetControlsTextAndFont(this);
         }
 
         private void FrmAuthorsAndTranslators_Load(object sender, EventArgs e)
@@ -30,6 +31,8 @@ namespace Alvobex
             _webBrowser1.DocumentCompleted += webBrowser1_DocumentCompleted;
 
             this.WindowState = FormWindowState.Maximized;
+            // The second tab is an empty leftover; only the authors tab is shown.
+            tcBookList.TabPages.Remove(TpUpdateBook);
             _authorsOrginalNodes = DataList.GetAuthors();
             tpAuthors_tvAuthorsLists.Nodes.AddRange(_authorsOrginalNodes);
 
@@ -63,6 +66,9 @@ namespace Alvobex
             // is shown.
             System.Windows.Forms.Clipboard.SetText(" ");
 
+            // The biography is shown from its own text at once. Where the browser renders the page
+            // (not under Mono), DocumentCompleted then shows the rendered text in its place.
+            ShowAboutAuthor(new HtmlToRTF().GetRtfAndText(Tools.EliminateHtmlEntities(_author.Body)).Text);
             _webBrowser1.DocumentText = _author.Body;
 
             if (authorImage != null)
@@ -121,6 +127,11 @@ namespace Alvobex
 
             string text = System.Windows.Forms.Clipboard.GetText();
 
+            ShowAboutAuthor(text);
+        }
+
+        void ShowAboutAuthor(string text)
+        {
             text = this.EliminateFreeLine(text);
 
             tpAuthors_txtAboutAuthor.Text = text;
@@ -129,7 +140,7 @@ namespace Alvobex
 
             if (tpAuthors_txtAboutAuthor.Text.Trim() == "")
             {
-                string txt = "شرح حال مؤلف در دسترس نیست.";
+                string txt = Languages.GetTextByCode(1530);
                 tpAuthors_txtAboutAuthor.Text = txt;
             }
         }

@@ -314,7 +314,6 @@ namespace Alvobex
             {
                 tpAllBook_tvLists.SelectedNode = e.Node;
                 contextMenuStripBook.Show(new Point(Cursor.Position.X, Cursor.Position.Y));
-                this.Text = "x: " + Cursor.Position.X + " y: " + Cursor.Position.Y;
             }
             #endregion
         }
@@ -459,7 +458,7 @@ namespace Alvobex
         /// <summary>
         /// FullPhrase keeps the trimmed text as one key. Other modes split on single spaces, so "a
         /// b" yields "a", "" and "b". An empty key is contained in every string and therefore
-        /// matches every non-book node.
+        /// matches every node.
         /// </summary>
         private void SearchKey(string key, SearchMode searchMode)
         {
@@ -480,15 +479,15 @@ namespace Alvobex
         }
 
         /// <summary>
-        /// Only non-book nodes are tested, and a node is added when any key is contained in its
+        /// Book and group nodes are tested, and a node is added when any key is contained in its
         /// text (OR, case-sensitive). A match is cloned with its subtree. Recursion still visits
-        /// its children, so a matching descendant group is added as well.
+        /// its children, so a matching descendant is added as well.
         /// </summary>
         private void GetSearchResult(STreeNode[] nodes)
         {
             foreach (STreeNode n in nodes)
             {
-                if (n.NodeType != STreeNodeType.Book)
+                if (n.NodeType != STreeNodeType.Orginal)
                 {
                     foreach (string k in searchKeys)
                     {

@@ -720,6 +720,8 @@ namespace Alvobex
                     {
                         continue;
                     }
+                    // The count follows each changed cell, as in a cell click.
+                    if (Convert.ToBoolean(row.Cells[e.ColumnIndex].Value) != flag) NumberOfDownloadableBooks += flag ? 1 : -1;
                     row.Cells[e.ColumnIndex].Value = flag;
                 }
             }

@@ -1532,7 +1532,7 @@ namespace Alvobex
             resources.ApplyResources(this.tsmiAuthors, "tsmiAuthors");
             this.tsmiAuthors.Name = "tsmiAuthors";
             this.tsmiAuthors.TextCode = 56;
-            this.tsmiAuthors.Click += new EventHandler(this.toolStripMenuItem1_Click);
+            this.tsmiAuthors.Click += new EventHandler(this.btnAuthorsAndTranslators_Click);
             // 
             // tsmiQuran
             // 

@@ -187,9 +187,9 @@ namespace Alvobex
                     DataGridViewRow drv = gvMessages.SelectedRows[0];
                     int messageID = (int)drv.Cells[6].Value;
                     MisatixMessage.DeleteMessage(messageID);
-                    // Removing a bound grid row marks its DataRow deleted. SetRowNumber then
-                    // renumbers the rows that remain.
-                    gvMessages.Rows.Remove(drv);
+                    // Deleting the bound DataRow removes its grid row (Mono's Rows.Remove leaves the
+                    // DataRow in place). SetRowNumber then renumbers the rows that remain.
+                    ((DataRowView)drv.DataBoundItem).Delete();
                     SetRowNumber();
                 }
             }

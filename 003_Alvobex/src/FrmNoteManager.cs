@@ -236,6 +236,15 @@ namespace Alvobex
                         
                         tpAllNote_gvNotes.Rows.Remove(tpAllNote_gvNotes.SelectedRows[0]);
                         Note.Delete(bookId);
+
+                        foreach (DataGridViewRow drn in tpSgn_gvNotes.Rows)
+                        {
+                            if (drn.Cells[4].Value.ToString() == bookId)
+                            {
+                                tpSgn_gvNotes.Rows.Remove(drn);
+                                break;
+                            }
+                        }
                     }
                     SetRowNumber();
                 }
@@ -600,6 +609,7 @@ namespace Alvobex
             // Notes are reloaded only when the subject manager reports a change.
             if (frmBookKindManager.MustRefreshNoteManager)
             {
+                RetrievalSpecificNoteSubject();
                 LoadAllNotes();
             }
         }

@@ -41,6 +41,8 @@ namespace Alvobex
 					// null.
 					Application.DoEvents();
 				} while (count > 0);
+				// Closing the response frees the connection for the next request to the host.
+				resp.Close();
 				// An empty body returns null, as does any failure.
 				if (MemStream.ToArray().Length != 0)
 				{
@@ -68,7 +70,7 @@ namespace Alvobex
 				{
 					if(!System.IO.Directory.Exists(imgDir)) System.IO.Directory.CreateDirectory(imgDir);
 					if (System.IO.File.Exists(imgAddress)) System.IO.File.Delete(imgAddress);
-					img.Save(imgAddress, System.Drawing.Imaging.ImageFormat.Jpeg);
+					using (FileStream file = File.Create(imgAddress)) img.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
 				}
 				catch { }
 			}
@@ -84,7 +86,7 @@ namespace Alvobex
 				{
 					if (!System.IO.Directory.Exists(imgDir)) System.IO.Directory.CreateDirectory(imgDir);
 					if (System.IO.File.Exists(imgAddress)) System.IO.File.Delete(imgAddress);
-					img.Save(imgAddress, System.Drawing.Imaging.ImageFormat.Jpeg);
+					using (FileStream file = File.Create(imgAddress)) img.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
 				}
 				catch { }
 			}
@@ -100,7 +102,7 @@ namespace Alvobex
 				{
 					if (!System.IO.Directory.Exists(imgDir)) System.IO.Directory.CreateDirectory(imgDir);
 					if (System.IO.File.Exists(imgAddress)) System.IO.File.Delete(imgAddress);
-					img.Save(imgAddress, System.Drawing.Imaging.ImageFormat.Jpeg);
+					using (FileStream file = File.Create(imgAddress)) img.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
 				}
 				catch { }
 			}

@@ -23,10 +23,11 @@ namespace Alvobex
                 try
                 {
                     // Returns null rather than throwing when the file is missing or cannot be read
-                    // as an image. The file stays open while the image is in use.
+                    // as an image. The bytes are read through File, which finds the "\" path
+                    // under Mono as well (Image.FromFile does not), and the file is not kept open.
                     if(File.Exists(path))
                     {
-                        return System.Drawing.Image.FromFile(path);
+                        return System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
                     }
                     else
                     {
@@ -46,7 +47,7 @@ namespace Alvobex
             {
                 if (File.Exists(path))
                 {
-                    return System.Drawing.Image.FromFile(path);
+                    return System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
                 }
                 else
                 {
@@ -66,7 +67,7 @@ namespace Alvobex
             {
                 if (File.Exists(path))
                 {
-                    return System.Drawing.Image.FromFile(path);
+                    return System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
                 }
                 else
                 {

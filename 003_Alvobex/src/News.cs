@@ -81,8 +81,9 @@ namespace Alvobex
                 string path = GetNewsImageDirectory() + news_SiteID;
                 if(File.Exists(path))
                 {
-                    // Image.FromFile keeps the file open until the image is disposed.
-                    return Image.FromFile(path);
+                    // Read through System.IO, which takes the "\" path on every platform; the file
+                    // is not held open.
+                    return Image.FromStream(new MemoryStream(File.ReadAllBytes(path)));
                 }
                 else
                 {

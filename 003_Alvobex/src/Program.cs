@@ -25,7 +25,17 @@ namespace Alvobex
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            FrmMain frmMain = Start();
+            if (frmMain != null)
+                Application.Run(frmMain);
+        }
 
+        /// <summary>
+        /// The work before the main window runs: language, database check, data tables. Returns the
+        /// main window, or null when the database cannot be used (the user has been told).
+        /// </summary>
+        internal static FrmMain Start()
+        {
             // The main window reads the language's text and pictures as it is built.
             Languages.LoadLanguage(Registery.ProgramLanguage);
 
@@ -33,7 +43,7 @@ namespace Alvobex
             {
                 FrmMessage frm = new FrmMessage(Languages.GetTextByCode(1463), false, 500, Languages.GetTextByCode(1464), MessageIcon.Error);
                 frm.ShowDialog();
-                return;
+                return null;
             }
             SelectedFont = Registery.ProgramFont.Name;
 
@@ -46,7 +56,7 @@ namespace Alvobex
             Data.LoadBooks();
             Time.TimeWithServer();
 
-            Application.Run(new FrmMain());
+            return new FrmMain();
         }
     }
 }
