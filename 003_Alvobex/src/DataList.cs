@@ -34,6 +34,10 @@ namespace Alvobex
         /// <returns></returns>
         public static STreeNode[] GetBookList(BookSortMode sortMode, ShowListModel showListModel, bool markSelectedBook = false)
         {
+            // The flag arrays grow when a later load brought larger site IDs than they were sized
+            // for (as when the library was empty at first use).
+            if (_books_Checked.Length <= Data.MaxBookSiteID) Array.Resize(ref _books_Checked, Data.MaxBookSiteID * 3);
+            if (_authors_Checked.Length <= Data.MaxAuthorSiteID) Array.Resize(ref _authors_Checked, Data.MaxAuthorSiteID * 3);
             // Returns null for any sort mode not listed, so callers must handle a null array.
             switch (sortMode)
             {
@@ -535,7 +539,7 @@ namespace Alvobex
 
         /// <summary>
         /// Flag arrays are indexed by site ID and sized at three times the maximum ID when DataList
-        /// is first used. A later rise in Data.MaxBookSiteID does not resize them.
+        /// is first used. GetBookList grows the book and author arrays after a later rise.
         /// </summary>
         static bool[] _books_Checked = new bool[Data.MaxBookSiteID * 3];
         public static bool[] Books_Checked

@@ -99,6 +99,9 @@ namespace Alvobex
                 }
 
                 Thread.Sleep(500);
+                // A cancel during the wait leaves the book unsaved, as a cancel before the end does.
+                if (CANCEL_FLAG)
+                    return;
 
                 // This line is also reached after an error or a cancel. Reading e.Result then
                 // throws, and the catch below handles it.

@@ -79,7 +79,7 @@ namespace Alvobex
             set { txtContent.Text = value; }
         }
 
-        private void btnZoomIn_Click(object sender, EventArgs e)
+        private void btnZoomOut_Click(object sender, EventArgs e)
         {
             if (txtContent.ZoomFactor > 1)
             {
@@ -87,7 +87,7 @@ namespace Alvobex
             }
         }
 
-        private void btnZoomOut_Click(object sender, EventArgs e)
+        private void btnZoomIn_Click(object sender, EventArgs e)
         {
             if (txtContent.ZoomFactor < 3)
             {
@@ -192,9 +192,7 @@ namespace Alvobex
             // selection mixes fonts.
             try
             {
-                if (cmbFont.SelectedIndex == 0) { txtContent.SelectionFont = new Font("Nazli", txtContent.SelectionFont.Size, txtContent.SelectionFont.Style); }
-                if (cmbFont.SelectedIndex == 1) { txtContent.SelectionFont = new Font("tahoma", txtContent.SelectionFont.Size, txtContent.SelectionFont.Style); }
-                if (cmbFont.SelectedIndex == 2) { txtContent.SelectionFont = new Font("arial", txtContent.SelectionFont.Size, txtContent.SelectionFont.Style); }
+                txtContent.SelectionFont = new Font(cmbFont.SelectedItem.ToString(), txtContent.SelectionFont.Size, txtContent.SelectionFont.Style);
             }
             catch { }
             txtContent.Focus();
@@ -291,8 +289,11 @@ namespace Alvobex
                     fontList.Add(oneFontFamily.Name);
                 }
             }
-            // Binding the list selects its first entry, which raises cmbFont_SelectedIndexChanged.
+            // Binding the list selects its first entry, which raises cmbFont_SelectedIndexChanged;
+            // the content's own font is then selected again.
+            string fontName = txtContent.Font.FontFamily.Name;
             cmbFont.DataSource = fontList;
+            cmbFont.SelectedItem = fontName;
         }
 
         private void txtContent_TextChanged(object sender, EventArgs e)

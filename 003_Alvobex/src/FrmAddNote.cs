@@ -39,7 +39,8 @@ namespace Alvobex
                 txtTitle.Text = note.Title;
                 if (note.Body.StartsWith("{\\rtf"))
                     editor.RtfText = note.Body;
-                else
+                // Mono's RichTextBox writes non-Latin text into its RTF wrongly; the plain text is shown then.
+                if (editor.UnformattedText.Trim() != note.UnformattedBody.Trim())
                     editor.UnformattedText = note.UnformattedBody;
             }
         }

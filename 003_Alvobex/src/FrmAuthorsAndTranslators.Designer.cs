@@ -186,9 +186,9 @@ namespace Alvobex
             this.tpAllBook_rdoAnyWords.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.tpAllBook_rdoAnyWords.ForeColor = System.Drawing.Color.Black;
             this.tpAllBook_rdoAnyWords.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.tpAllBook_rdoAnyWords.Location = new System.Drawing.Point(234, 68);
+            this.tpAllBook_rdoAnyWords.Location = new System.Drawing.Point(189, 68);
             this.tpAllBook_rdoAnyWords.Name = "tpAllBook_rdoAnyWords";
-            this.tpAllBook_rdoAnyWords.Size = new System.Drawing.Size(135, 28);
+            this.tpAllBook_rdoAnyWords.Size = new System.Drawing.Size(180, 28);
             this.tpAllBook_rdoAnyWords.TabIndex = 57;
             this.tpAllBook_rdoAnyWords.Text = "شامل یکی از کلمات";
             this.tpAllBook_rdoAnyWords.TextCode = 106;
@@ -201,9 +201,9 @@ namespace Alvobex
             this.tpAllBook_rdoAllWords.Checked = true;
             this.tpAllBook_rdoAllWords.ForeColor = System.Drawing.Color.Black;
             this.tpAllBook_rdoAllWords.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.tpAllBook_rdoAllWords.Location = new System.Drawing.Point(80, 68);
+            this.tpAllBook_rdoAllWords.Location = new System.Drawing.Point(6, 68);
             this.tpAllBook_rdoAllWords.Name = "tpAllBook_rdoAllWords";
-            this.tpAllBook_rdoAllWords.Size = new System.Drawing.Size(135, 28);
+            this.tpAllBook_rdoAllWords.Size = new System.Drawing.Size(180, 28);
             this.tpAllBook_rdoAllWords.TabIndex = 58;
             this.tpAllBook_rdoAllWords.TabStop = true;
             this.tpAllBook_rdoAllWords.Text = "شامل تمام کلمات";

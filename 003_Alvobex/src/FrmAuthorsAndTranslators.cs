@@ -33,6 +33,11 @@ namespace Alvobex
             this.WindowState = FormWindowState.Maximized;
             // The second tab is an empty leftover; only the authors tab is shown.
             tcBookList.TabPages.Remove(TpUpdateBook);
+            // GetAuthors indexes the flags by site ID: they grow when an update brought larger IDs
+            // than they were sized for (as when the library was empty at first use).
+            bool[] authorFlags = DataList.Authors_Checked;
+            if (authorFlags.Length <= Data.MaxAuthorSiteID) Array.Resize(ref authorFlags, Data.MaxAuthorSiteID * 3);
+            DataList.Authors_Checked = authorFlags;
             _authorsOrginalNodes = DataList.GetAuthors();
             tpAuthors_tvAuthorsLists.Nodes.AddRange(_authorsOrginalNodes);
 
@@ -177,7 +182,8 @@ namespace Alvobex
             {
                 ListViewItem item = new ListViewItem();
                 item.Text = _book.BookName;
-                item.SubItems.Add(Category.GetCategorieByID(_book.Subject_ID).GetCategoryName_ByLanguage());
+                // Subject_ID may name several subjects ("a|b"); BookCategories holds their names.
+                item.SubItems.Add(_book.BookCategories);
 
                 item.ImageIndex = 0;
 

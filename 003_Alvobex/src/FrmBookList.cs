@@ -474,6 +474,8 @@ namespace Alvobex
             // search.
             resultNode = new List<STreeNode>();
             GetSearchResult(treeListOrginalNode);
+            // With no selection, clearing selects no other node, so no book is shown (and marked seen).
+            tpAllBook_tvLists.SelectedNode = null;
             tpAllBook_tvLists.Nodes.Clear();
             tpAllBook_tvLists.Nodes.AddRange((TreeNode[])resultNode.ToArray());
         }
@@ -1059,8 +1061,7 @@ namespace Alvobex
             {
                 FrmDownloadBooks frmdown = new FrmDownloadBooks(selectedTreeNodes);
                 frmdown.ShowDialog();
-                Book book = Book.GetBook(_currentBook.Book_SiteID.ToString());
-                CurrentBook = book;
+                if (CurrentBook != null) CurrentBook = Book.GetBook(_currentBook.Book_SiteID.ToString());
                 SetBookTreeViewToUncheckBoxesMode();
 
             }
@@ -1239,6 +1240,7 @@ namespace Alvobex
 
                     resultNode = new List<STreeNode>();
                     GetSearchResult_BookCode(treeListOrginalNode, tpAllBook_txtSearch.Text.Trim());
+                    tpAllBook_tvLists.SelectedNode = null;
                     tpAllBook_tvLists.Nodes.Clear();
                     tpAllBook_tvLists.Nodes.AddRange((TreeNode[])resultNode.ToArray());
                 }
@@ -1810,6 +1812,7 @@ namespace Alvobex
         {
             try
             {
+                tpAllBook_tvLists.SelectedNode = null;
                 tpAllBook_tvLists.Nodes.Clear();
                 STreeNode[] nodeArray = DataList.GetBookList(BookSortMode.ByName, GetShowListModel(), false);
                 tpAllBook_tvLists.Nodes.AddRange((TreeNode[])nodeArray);
@@ -1829,6 +1832,7 @@ namespace Alvobex
             FormLoadingDataOrChangingInteface = true;
             try
             {
+                tpAllBook_tvLists.SelectedNode = null;
                 tpAllBook_tvLists.Nodes.Clear();
                 STreeNode[] nodeArray = DataList.GetBookList(BookSortMode.ByAuthor, GetShowListModel(), false);
                 tpAllBook_tvLists.Nodes.AddRange((TreeNode[])nodeArray);
@@ -1847,6 +1851,7 @@ namespace Alvobex
             FormLoadingDataOrChangingInteface = true;
             try
             {
+                tpAllBook_tvLists.SelectedNode = null;
                 tpAllBook_tvLists.Nodes.Clear();
                 STreeNode[] nodeArray = DataList.GetBookList(BookSortMode.BySubject, GetShowListModel(), false);
                 tpAllBook_tvLists.Nodes.AddRange((TreeNode[])nodeArray);
@@ -2070,7 +2075,10 @@ namespace Alvobex
             if (frmSelLang.IsSelectedLanguage)
             {
                 Registery.BookLanguageFilter = frmSelLang.SelectedLanguage;
+                // The list keeps its mode; CheckedLastSelectedBookLanguage sets the by-name mode.
+                ShowBookListMode mode = CurrentShowBookListMode;
                 CheckedLastSelectedBookLanguage();
+                CurrentShowBookListMode = mode;
                 Data.LoadBooks();
                 RefreshBookList();
             }

@@ -345,13 +345,16 @@ namespace Alvobex
         }
         /// <summary>
         /// Gives an open screen its taskbar button, after those already there. The button's Tag is
-        /// the form and the form's Tag is the button. Choosing the button brings the form forward;
-        /// the button is checked while its form is active and goes when the form closes.
+        /// the form and the form's Tag is the button. Clicking or checking the button brings the form
+        /// forward; the button is checked while its form is active and goes when the form closes. It
+        /// checks itself only through its form, so focus coming back to it activates nothing.
         /// </summary>
         public void SetFormToTaskBar(Form frm, string title)
         {
             SRadioButton rdo = new SRadioButton();
             rdo.Appearance = Appearance.Button;
+            rdo.FlatStyle = FlatStyle.Flat;
+            rdo.FlatAppearance.CheckedBackColor = Color.SkyBlue;
             rdo.AutoSize = true;
             rdo.Dock = DockStyle.Left;
             rdo.Text = title;
@@ -359,10 +362,12 @@ namespace Alvobex
             rdo.TextImageRelation = TextImageRelation.ImageBeforeText;
             rdo.Tag = frm;
             frm.Tag = rdo;
+            rdo.AutoCheck = false;
             rdo.CheckedChanged += (s, e) => { if (rdo.Checked) frm.Activate(); };
-            frm.Activated += (s, e) => rdo.Checked = true;
-            frm.Deactivate += (s, e) => rdo.Checked = false;
-            frm.FormClosed += (s, e) => rdo.Dispose();
+            rdo.MouseClick += (s, e) => frm.Activate();
+            EventHandler followActiveForm = (s, e) => rdo.Checked = ActiveMdiChild == frm;
+            MdiChildActivate += followActiveForm;
+            frm.FormClosed += (s, e) => { MdiChildActivate -= followActiveForm; rdo.Dispose(); };
             pnlTaskBar.Controls.Add(rdo);
             pnlTaskBar.Controls.SetChildIndex(rdo, 1);
             rdo.Checked = ActiveMdiChild == frm;
@@ -401,7 +406,7 @@ namespace Alvobex
 
         private static void OpenBookMenuItem_Click(object sender, EventArgs e)
         {
-            ((sender as ToolStripMenuItem).Tag as Form).Focus();
+            ((sender as ToolStripMenuItem).Tag as Form).Activate();
         }
 
         public void CloseOpenBookMenu(Form frm)
@@ -438,7 +443,7 @@ namespace Alvobex
                     {
                         if ((item.Tag as FrmShowPdfBook).CurrentBook.Book_SiteID == bookSiteID)
                         {
-                            (item.Tag as FrmShowPdfBook).Focus();
+                            (item.Tag as FrmShowPdfBook).Activate();
                             return;
                         }
                     }
@@ -453,7 +458,7 @@ namespace Alvobex
                     {
                         if ((item.Tag as FrmShowTextBook).CurrentBookText.Book_SiteID == bookSiteID)
                         {
-                            (item.Tag as FrmShowTextBook).Focus();
+                            (item.Tag as FrmShowTextBook).Activate();
                             return;
                         }
                     }
@@ -1199,7 +1204,7 @@ namespace Alvobex
         {
             // Relies on the static reference to the open list. It is meant to be used only while
             // the button is shown through ShowBookListButton(true).
-            FrmBookList.OpenedBookListForm.Focus();
+            FrmBookList.OpenedBookListForm.Activate();
         }
 
         private void tsmiSearch_Click(object sender, EventArgs e)
@@ -1240,8 +1245,8 @@ namespace Alvobex
         #region Windows Form Designer generated code
 
         /// <summary>
-        /// IsMdiContainer creates the MdiClient that Load looks up. MdiWindowListItem makes Windows
-        /// Forms list the MDI child windows under tsmiOpenBooks in addition to the entries added by
+        /// IsMdiContainer creates the MdiClient that Load looks up. MdiWindowListItem is filled only on
+        /// the form's MainMenuStrip (menuStrip1), so tsmiOpenBooks holds just the entries added by
         /// AddToOpenBookMenu.
         /// </summary>
         private void InitializeComponent()

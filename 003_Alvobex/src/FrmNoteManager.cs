@@ -234,14 +234,16 @@ namespace Alvobex
                         string bookId =
                             tpAllNote_gvNotes.SelectedRows[0].Cells[5].Value.ToString();
                         
-                        tpAllNote_gvNotes.Rows.Remove(tpAllNote_gvNotes.SelectedRows[0]);
+                        // Deleting the bound DataRow removes its grid row (Mono's Rows.Remove leaves the
+                        // DataRow in place).
+                        ((DataRowView)tpAllNote_gvNotes.SelectedRows[0].DataBoundItem).Delete();
                         Note.Delete(bookId);
 
                         foreach (DataGridViewRow drn in tpSgn_gvNotes.Rows)
                         {
                             if (drn.Cells[4].Value.ToString() == bookId)
                             {
-                                tpSgn_gvNotes.Rows.Remove(drn);
+                                ((DataRowView)drn.DataBoundItem).Delete();
                                 break;
                             }
                         }
@@ -295,6 +297,10 @@ namespace Alvobex
                         // subject name, so only the title and body are passed.
                         if (drn.Cells[4].Value.ToString() == noteId)
                         {
+                            // A note moved to another subject leaves this subject's list.
+                            if (note.Note_SubjectID != modifiedNote.Note_SubjectID)
+                                ((DataRowView)drn.DataBoundItem).Delete();
+                            else
                             drn.SetValues(
                                 drn.Cells[0].Value,
                                 modifiedNote.Title,
@@ -511,7 +517,7 @@ namespace Alvobex
                     // its row is dropped instead of updated.
                     if (note.Note_SubjectID != frmModifyNote.AddedOrUpdateNewNote.Note_SubjectID)
                     {
-                        tpSgn_gvNotes.Rows.Remove(dr);
+                        ((DataRowView)dr.DataBoundItem).Delete();
 
                         // Set Row Number for new odred table.
                         SetRowNumber();
@@ -553,7 +559,7 @@ namespace Alvobex
                         string bookId =
                             tpSgn_gvNotes.SelectedRows[0].Cells[4].Value.ToString();
 
-                        tpSgn_gvNotes.Rows.Remove(tpSgn_gvNotes.SelectedRows[0]);
+                        ((DataRowView)tpSgn_gvNotes.SelectedRows[0].DataBoundItem).Delete();
 
                         Note.Delete(bookId);
 
@@ -562,7 +568,7 @@ namespace Alvobex
                         {
                             if (drn.Cells[5].Value.ToString() == bookId)
                             {
-                                tpAllNote_gvNotes.Rows.Remove(drn);
+                                ((DataRowView)drn.DataBoundItem).Delete();
                                 break;
                             }
                         }

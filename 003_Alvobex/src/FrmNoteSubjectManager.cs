@@ -191,12 +191,12 @@ namespace Alvobex
             // clmName
             // 
             this.clmName.TextCode = 1503;
-            this.clmName.Width = 330;
+            this.clmName.Width = 320;
             // 
             // clmCount
             // 
             this.clmCount.TextCode = 1507;
-            this.clmCount.Width = 100;
+            this.clmCount.Width = 110;
             // 
             // lvSubjects
             // 

@@ -13,6 +13,7 @@ namespace Alvobex
         private SLabel lblAuthorName;
         private PictureBox picAuthor;
         private RichTextBox rtbBody;
+        private SButton btnClose;
 
         public FrmShowAuthor(Author author)
         {
@@ -26,11 +27,17 @@ namespace Alvobex
             rtbBody.Rtf = HtmlToRTF.GetRtfHeader(new HtmlToRTF.RtfHeaderOption()) + new HtmlToRTF().GetRtfAndText(Tools.EliminateHtmlEntities(author.Body)).RTF + "}";
         }
 
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         private void InitializeComponent()
         {
             this.lblAuthorName = new SLabel();
             this.picAuthor = new PictureBox();
             this.rtbBody = new RichTextBox();
+            this.btnClose = new SButton();
             ((System.ComponentModel.ISupportInitialize)(this.picAuthor)).BeginInit();
             this.SuspendLayout();
             // 
@@ -66,10 +73,23 @@ namespace Alvobex
             this.rtbBody.Size = new Size(506, 354);
             this.rtbBody.TabIndex = 0;
             // 
+            // btnClose
+            // 
+            this.btnClose.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            this.btnClose.Location = new Point(568, 372);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new Size(120, 36);
+            this.btnClose.TabIndex = 1;
+            this.btnClose.TextCode = 227;
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new EventHandler(this.btnClose_Click);
+            // 
             // FrmShowAuthor
             // 
             this.BackColor = Color.White;
+            this.CancelButton = this.btnClose;
             this.ClientSize = new Size(700, 420);
+            this.Controls.Add(this.btnClose);
             this.Controls.Add(this.rtbBody);
             this.Controls.Add(this.picAuthor);
             this.Controls.Add(this.lblAuthorName);

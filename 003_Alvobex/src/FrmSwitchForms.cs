@@ -131,7 +131,7 @@ namespace Alvobex
         {
             Close();
             var boundedForm = ((ThumbnailRecord)sender).BoundedForm;
-            boundedForm.Focus();
+            boundedForm.Activate();
             if (boundedForm.MdiParent == null)
             {
                 // Setting TopMost and then clearing it raises a non-MDI form above other windows

@@ -94,8 +94,7 @@ namespace Alvobex
 		private List<TextStyle> _styleQueue = new List<TextStyle>();
 
 		/// <summary>
-		/// This is a substring test, so any tag name found anywhere in this string counts, such as
-		/// "b" inside "br".
+		/// Tag names that end a line, separated by dots; a tag counts only when its whole name is listed.
 		/// </summary>
 		private const string BREAK_LINE_ELEMNTS =  "h1.h2.h3.h4.h5.h6.p.br";
 
@@ -167,7 +166,7 @@ namespace Alvobex
 				{
 					// No break is written before any output exists, so the result does not start
 					// with an empty line.
-					if ((_rtfStringBuilder.Length > 0) && (BREAK_LINE_ELEMNTS.IndexOf(element.TextOrTagName.ToLower()) >= 0))
+					if ((_rtfStringBuilder.Length > 0) && (Array.IndexOf(BREAK_LINE_ELEMNTS.Split('.'), element.TextOrTagName.ToLower()) >= 0))
 					{
 						_rtfStringBuilder.Append(@"\line");
 						_txtStringBuilder.Append(Environment.NewLine);
@@ -189,7 +188,7 @@ namespace Alvobex
 						   AddTextToRTB(_horizontalLine);
 						   AddTextToText(_horizontalLine);	
 					  }
-					 else if (BREAK_LINE_ELEMNTS.IndexOf(element.TextOrTagName.ToLower()) >= 0)
+					 else if (Array.IndexOf(BREAK_LINE_ELEMNTS.Split('.'), element.TextOrTagName.ToLower()) >= 0)
 					 {
 						 _rtfStringBuilder.Append(@"\line");
 						 _txtStringBuilder.Append(Environment.NewLine);
@@ -262,6 +261,8 @@ namespace Alvobex
 					lastLetter = letter;
 				}
 			}
+			if (buff != string.Empty)
+				textElements.Add(new HtmlElement(ElementType.Text, buff));
 			return textElements;
 		}
 		private int _indexOfAtt = 0;

@@ -1,0 +1,193 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PDFViewer;
+using UglyToad.PdfPig.Core;
+using UglyToad.PdfPig.Fonts.Standard14Fonts;
+using UglyToad.PdfPig.Writer;
+using Xunit;
+
+namespace Alvobex.Tests
+{
+    /// <summary>
+    /// Jobs 7-9: reading text and PDF books in the main window, the open-books strip, the switch
+    /// window and the taskbar; and the HTML to RTF conversion the text viewer shows.
+    /// </summary>
+    public class ReadingTests : IDisposable
+    {
+        private readonly string _db = Connection.GetDBAddress().Replace('\\', '/');
+        private readonly string _fresh;
+        private readonly string _languageFilter = Registery.BookLanguageFilter;
+        private readonly FrmMain _main;
+        private readonly Form _parent = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
+
+        public ReadingTests()
+        {
+            _fresh = _db + ".fresh";
+            File.Copy(_db, _fresh, true);
+            Registery.BookLanguageFilter = "all";
+            Languages.LoadLanguage("farsi");
+            // The main window is not shown, so its start-up work (the message check) does not run.
+            _main = new FrmMain();
+            Program.MainForm = _main;
+            _parent.Show();
+        }
+
+        public void Dispose()
+        {
+            _parent.Dispose();
+            _main.Dispose();
+            Registery.BookLanguageFilter = _languageFilter;
+            File.Copy(_fresh, _db, true);
+            File.Delete(_fresh);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        private static void Call(object owner, string name)
+        {
+            owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>A book text built the way a download builds it: sections with one chapter each.</summary>
+        private FrmShowTextBook OpenTextBook(string id, params string[] sections)
+        {
+            JsonBooks json = new JsonBooks();
+            foreach (string name in sections)
+            {
+                JsonBookIndexInformations index = new JsonBookIndexInformations { iid = name, title = name, content = "<p>" + name + " text</p>" };
+                index.chapters.Add(new JsonBookChapterInformation { cid = name + ".1", title = name + ".1", content = "<p>" + name + ".1 text</p>" });
+                json.indexs.Add(index);
+            }
+            Book book = new Book { Book_SiteID = id, BookName = "Book " + id, Language = "en" };
+            FrmShowTextBook frm = new FrmShowTextBook(BookText.GetBookText(book, json), book) { MdiParent = _parent };
+            frm.Show();
+            return frm;
+        }
+
+        [Fact]
+        public void ATextBookOpensAtItsIndexShowsTheChosenChapterInTheEditorColoursAndSavesAsRtf()
+        {
+            Color textColor = Registery.EditorTextColor;
+            FrmShowTextBook frm = OpenTextBook("951", "One", "Two");
+            TreeView tree = Field<TreeView>(frm, "tvIndex");
+            RichTextBox text = Field<RichTextBox>(frm, "rtbText");
+            try
+            {
+                Assert.Equal(new[] { "One", "One.1", "Two", "Two.1" }, tree.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).Select(n => n.Text));
+                Assert.Equal("One text", text.Text.Trim());
+                tree.SelectedNode = tree.Nodes[1].Nodes[0];
+                Assert.Equal("Two.1 text", text.Text.Trim());
+
+                Registery.EditorTextColor = Color.FromArgb(128, 0, 0);
+                frm.GetType().GetMethod("ShowIndex", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, null);
+                text.Select(0, 1);
+                Assert.Equal(Color.FromArgb(128, 0, 0).ToArgb(), text.SelectionColor.ToArgb());
+
+                using (RichTextBox saved = new RichTextBox { Rtf = frm.CurrentBookText.GetRtf() })
+                    Assert.Equal(new[] { "One text", "One.1 text", "Two text", "Two.1 text" }, saved.Text.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries));
+            }
+            finally
+            {
+                Registery.EditorTextColor = textColor;
+                frm.Close();
+            }
+        }
+
+        [Fact]
+        public void APdfBookOpensAndReopensAtThePageBookmarkedBeforeItClosed()
+        {
+            new Book
+            {
+                Book_SiteID = "952", BookName = "Book 952", Author_ID = "0", Translator_ID = "0", Language = "en", PageCount = "3",
+                RegisterInSite_Date = DateTime.Today, Update_Date = DateTime.Today, Subject_ID = "", Categories = "",
+                AtomicSubject_ID = "", IsActive = true, AvailablePdf = true
+            }.Save();
+            Data.LoadCategories();
+            Data.LoadAuthors();
+            Data.LoadTranslators();
+            Data.LoadBooks();
+            PdfDocumentBuilder builder = new PdfDocumentBuilder();
+            var font = builder.AddStandard14Font(Standard14Font.Helvetica);
+            for (int i = 1; i <= 3; i++)
+                builder.AddPage(300, 420).AddText("Page " + i, 40, new PdfPoint(40, 300), font);
+            string pdf = Book.GetBookAddress_PDF_Local("952").Replace('\\', '/');
+            File.WriteAllBytes(pdf, builder.Build());
+            try
+            {
+                OpenPdfBook("952", pdf, frm =>
+                {
+                    Field<PdfViewer>(frm, "pdfViewer").btnNextPage_Click(null, null);
+                    Call(Field<PdfViewer>(frm, "pdfViewer"), "bookmarkToolStripMenuItem_Click");
+                });
+                Assert.DoesNotContain("952", OpenBooks.OpenPdfBooks_SiteIDs);
+
+                OpenPdfBook("952", pdf, frm =>
+                {
+                    Assert.True(Field<PdfViewer>(frm, "pdfViewer").IsBookmarked);
+                    Assert.Equal(2, Field<PdfViewer>(frm, "pdfViewer").CurrentPageNumber);
+                });
+            }
+            finally
+            {
+                File.Delete(pdf);
+            }
+        }
+
+        /// <summary>Opens the book as the book list does, runs the job and closes it while its pages are drawn.</summary>
+        private void OpenPdfBook(string id, string pdf, Action<FrmShowPdfBook> job)
+        {
+            FrmShowPdfBook frm = new FrmShowPdfBook(Book.GetBook(id), pdf) { MdiParent = _parent };
+            frm.Show();
+            job(frm);
+            frm.Close();
+            while (!frm.IsDisposed)
+                Application.DoEvents();
+        }
+
+        [Fact]
+        public void TheOpenBooksStripTheSwitchWindowAndTheTaskbarListAndBringForwardTheOpenBooks()
+        {
+            FrmShowTextBook first = OpenTextBook("953", "One");
+            FrmShowTextBook second = OpenTextBook("954", "One");
+            ToolStripMenuItem strip = Field<ToolStripMenuItem>(_main, "tsmiOpenBooks");
+            Assert.Equal(new[] { "Book 953", "Book 954" }, strip.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+
+            _main.ShowOpenBook(BookVersion.Text, "953");
+            Assert.Same(first, _parent.ActiveMdiChild);
+
+            using (FrmSwitchForms switchForms = new FrmSwitchForms())
+            {
+                switchForms.Show();
+                ThumbnailRecord[] records = Field<Panel>(switchForms, "pnlRecords").Controls.OfType<ThumbnailRecord>().ToArray();
+                Assert.Equal(new[] { "Book 954", "Book 953" }, records.Select(r => r.RecordName));
+                switchForms.GetType().GetMethod("NewRecord_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(switchForms, new object[] { records[0], EventArgs.Empty });
+            }
+            Assert.Same(second, _parent.ActiveMdiChild);
+
+            _main.SetFormToTaskBar(first, "953");
+            SRadioButton button = _main.pnlTaskBar.Controls.OfType<SRadioButton>().Single(b => b.Tag == first);
+            button.Checked = true;
+            Assert.Same(first, _parent.ActiveMdiChild);
+
+            first.Close();
+            second.Close();
+            Assert.Empty(strip.DropDownItems);
+            Assert.Empty(_main.pnlTaskBar.Controls.OfType<SRadioButton>());
+            Assert.Empty(OpenBooks.OpenTextBooks_SiteIDs);
+            Assert.Empty(OpenForms.GetOpenFormArray().OfType<FrmShowTextBook>());
+        }
+
+        [Fact]
+        public void HtmlKeepsTheTextAfterItsLastTagAndBreaksLinesOnlyAfterLineTags()
+        {
+            Assert.Equal("Short stories" + Environment.NewLine + "of the road", new HtmlToRTF().GetRtfAndText("<p><b>Short</b> stories</p>of the road").Text);
+        }
+    }
+}
