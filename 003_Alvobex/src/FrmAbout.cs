@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 
 namespace Alvobex
@@ -22,11 +21,7 @@ namespace Alvobex
             IsOpen = true;
             SetControlsTextAndFont(this);
             lblVersion.Text = Languages.GetTextByCode(1596) + " " + FrmCheckUpdate.ProgramVersion;
-            // The picture is read through a FileStream, which takes the "\" path on every system
-            // (Image.FromFile does not under Mono). The stream stays open with the picture.
-            string path = MisatixPicture.GetMisatixPicDirectory(MisatixPicture.MisatixPctureType.About) + Languages.CurrentLanguage.AboutFileName;
-            if (File.Exists(path))
-                picAbout.Image = Image.FromStream(new FileStream(path, FileMode.Open, FileAccess.Read));
+            picAbout.Image = MisatixPicture.GetAboutImage();
         }
 
         private void FrmAbout_FormClosed(object sender, FormClosedEventArgs e)

@@ -50,15 +50,14 @@ namespace Alvobex
                 UpdateData.UpdateCategorieList(null);
                 this.OnSuccessUpdateBookList("Categories");
                 this.OnSuccessUpdateBookList("Finish");
-                FrmMessage frm = new FrmMessage(Languages.GetTextByCode(288), false, 500, Languages.GetTextByCode(289), MessageIcon.Success);
-                frm.ShowDialog();
+                // The message is shown by the UI thread, which owns the windows; the worker waits for it.
+                this.Invoke(new Func<DialogResult>(() => new FrmMessage(Languages.GetTextByCode(288), false, 500, Languages.GetTextByCode(289), MessageIcon.Success).ShowDialog()));
             }
             catch (ThreadAbortException)//pressed cancel button
             { }
             catch (Exception ex)
             {
-                FrmMessage frm = new FrmMessage(Languages.GetTextByCode(290), false, 500, Languages.GetTextByCode(291), MessageIcon.Warning);
-                frm.ShowDialog();
+                this.Invoke(new Func<DialogResult>(() => new FrmMessage(Languages.GetTextByCode(290), false, 500, Languages.GetTextByCode(291), MessageIcon.Warning).ShowDialog()));
                 // Called from the worker, so CloseForm marshals to the UI thread.
                 this.CloseForm();
             }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -54,14 +53,18 @@ namespace Alvobex.Tests
             Data.LoadBooks();
         }
 
-        /// <summary>The four stages FrmUpdateList runs, then the reload it does after them.</summary>
+        /// <summary>Books > Update book list: FrmUpdateList runs its four stages and reports success.</summary>
         private static void Update()
         {
-            UpdateData.UpdateBookList(null, null, null, null, null);
-            UpdateData.UpdateAuthorList(null, null, null, null);
-            UpdateData.UpdateTranslatorList();
-            UpdateData.UpdateCategorieList();
-            Load();
+            using (FrmUpdateList frm = new FrmUpdateList())
+            {
+                Answer(() =>
+                {
+                    frm.Show();
+                    Wait(() => !Field<System.Threading.Thread>(frm, "newBookDownloadThread").IsAlive);
+                });
+                Assert.Equal("Close", Field<Button>(frm, "btnCancel").Tag);
+            }
         }
 
         private static T Field<T>(object owner, string name)
