@@ -4,4 +4,4 @@ set -e
 cd "$(dirname "$0")"
 dotnet build Alvobex.slnx -v q -nologo
 export MONO_IOMAP=all
-xvfb-run -a -s "-screen 0 1400x900x24" mono bin/xunit.console.exe bin/Alvobex.Tests.dll -noappdomain -parallel none
+timeout 2400 xvfb-run -a -s "-screen 0 1400x900x24" mono bin/xunit.console.exe bin/Alvobex.Tests.dll -noappdomain -parallel none

@@ -45,6 +45,8 @@ namespace Alvobex.Tests
                 _server.Kill();
                 _server.WaitForExit();
                 File.Delete(_table);
+                // Pooled connections lead to the stopped server; the next test's server is a new one.
+                System.Data.SqlClient.SqlConnection.ClearAllPools();
             }
         }
 
