@@ -121,18 +121,21 @@ namespace Alvobex.Tests
             File.WriteAllBytes(pdf, builder.Build());
             try
             {
-                OpenPdfBook("952", pdf, frm =>
+                int page = 0;
+                OpenPdfBook("952", pdf, viewer =>
                 {
-                    Field<PdfViewer>(frm, "pdfViewer").btnNextPage_Click(null, null);
-                    Call(Field<PdfViewer>(frm, "pdfViewer"), "bookmarkToolStripMenuItem_Click");
+                    viewer.btnNextPage_Click(null, null);
+                    page = viewer.CurrentPageNumber;
+                    Call(viewer, "bookmarkToolStripMenuItem_Click");
                 });
                 Assert.DoesNotContain("952", OpenBooks.OpenPdfBooks_SiteIDs);
 
-                OpenPdfBook("952", pdf, frm =>
+                OpenPdfBook("952", pdf, viewer =>
                 {
-                    Assert.True(Field<PdfViewer>(frm, "pdfViewer").IsBookmarked);
-                    Assert.Equal(2, Field<PdfViewer>(frm, "pdfViewer").CurrentPageNumber);
+                    Assert.True(viewer.IsBookmarked);
+                    Assert.Equal(page, viewer.CurrentPageNumber);
                 });
+                Assert.True(page > 1);
             }
             finally
             {
@@ -141,11 +144,11 @@ namespace Alvobex.Tests
         }
 
         /// <summary>Opens the book as the book list does, runs the job and closes it while its pages are drawn.</summary>
-        private void OpenPdfBook(string id, string pdf, Action<FrmShowPdfBook> job)
+        private void OpenPdfBook(string id, string pdf, Action<PdfViewer> job)
         {
             FrmShowPdfBook frm = new FrmShowPdfBook(Book.GetBook(id), pdf) { MdiParent = _parent };
             frm.Show();
-            job(frm);
+            job(Field<PdfViewer>(frm, "pdfViewer"));
             frm.Close();
             while (!frm.IsDisposed)
                 Application.DoEvents();
