@@ -885,7 +885,14 @@ namespace PDFViewer
                 {
                     var rp = requestData as RequestPic;
                     rp.loadedImage = RenderPage(rp.pageNumber);
-                    this.Invoke(new System.Threading.ParameterizedThreadStart(SetPicToPicb), new object[] { rp });
+                    try
+                    {
+                        this.Invoke(new System.Threading.ParameterizedThreadStart(SetPicToPicb), new object[] { rp });
+                    }
+                    catch (Exception) when (this.IsDisposed || this.Disposing)
+                    {
+                        // The viewer was closed while the page was drawn: the page is dropped.
+                    }
                 }
             }
             else

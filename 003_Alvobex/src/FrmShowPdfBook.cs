@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace Alvobex
@@ -12,8 +11,6 @@ namespace Alvobex
     {
         private string _pdfPath;
         private PDFViewer.PdfViewer pdfViewer;
-        private Timer closeTimer;
-        private int _closeTries;
         public Book CurrentBook { get; private set; }
         public string CurrentBook_SiteID
         {
@@ -68,29 +65,8 @@ namespace Alvobex
             new FrmAddNote((Note)null).ShowDialog();
         }
 
-        /// <summary>
-        /// A page being drawn hands its image to the viewer through Invoke, which fails once the
-        /// viewer is gone; so while pages are drawn the close is put off and tried again (for 5 s
-        /// at most).
-        /// </summary>
-        private void FrmShowPdfBook_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (pdfViewer.pnlContainer.Controls.OfType<PDFViewer.PicBox>().Any(p => p.RequestedForLoad && p.Image == null) && _closeTries++ < 50)
-            {
-                e.Cancel = true;
-                closeTimer.Start();
-            }
-        }
-
-        private void closeTimer_Tick(object sender, EventArgs e)
-        {
-            closeTimer.Stop();
-            Close();
-        }
-
         private void FrmShowPdfBook_FormClosed(object sender, FormClosedEventArgs e)
         {
-            closeTimer.Dispose();
             pdfViewer.Closing();
             pdfViewer.Unload();
             OpenBooks.OpenPdfBooks_SiteIDs.Remove(CurrentBook_SiteID);
@@ -101,7 +77,6 @@ namespace Alvobex
         private void InitializeComponent()
         {
             this.pdfViewer = new PDFViewer.PdfViewer();
-            this.closeTimer = new Timer();
             this.SuspendLayout();
             // 
             // pdfViewer
@@ -110,11 +85,6 @@ namespace Alvobex
             this.pdfViewer.Name = "pdfViewer";
             this.pdfViewer.BtnNote_Click += new EventHandler(this.pdfViewer_BtnNote_Click);
             // 
-            // closeTimer
-            // 
-            this.closeTimer.Interval = 100;
-            this.closeTimer.Tick += new EventHandler(this.closeTimer_Tick);
-            // 
             // FrmShowPdfBook
             // 
             this.ClientSize = new System.Drawing.Size(800, 500);
@@ -122,7 +92,6 @@ namespace Alvobex
             this.Name = "FrmShowPdfBook";
             this.WindowState = FormWindowState.Maximized;
             this.Load += new EventHandler(this.FrmShowPdfBook_Load);
-            this.FormClosing += new FormClosingEventHandler(this.FrmShowPdfBook_FormClosing);
             this.FormClosed += new FormClosedEventHandler(this.FrmShowPdfBook_FormClosed);
             this.ResumeLayout(false);
         }
