@@ -37,7 +37,7 @@ namespace Alvobex
             // The flag arrays grow when a later load brought larger site IDs than they were sized
             // for (as when the library was empty at first use).
             if (_books_Checked.Length <= Data.MaxBookSiteID) Array.Resize(ref _books_Checked, Data.MaxBookSiteID * 3);
-            if (_authors_Checked.Length <= Data.MaxAuthorSiteID) Array.Resize(ref _authors_Checked, Data.MaxAuthorSiteID * 3);
+            GrowAuthorsChecked();
             // Returns null for any sort mode not listed, so callers must handle a null array.
             switch (sortMode)
             {
@@ -240,6 +240,7 @@ namespace Alvobex
         /// <returns></returns>
         public static STreeNode[] GetAuthors()
         {
+            GrowAuthorsChecked();
             List<STreeNode> nodes = new List<STreeNode>();
 
             Data.AuthorsDataTable.DefaultView.RowFilter = "";
@@ -539,9 +540,14 @@ namespace Alvobex
 
         /// <summary>
         /// Flag arrays are indexed by site ID and sized at three times the maximum ID when DataList
-        /// is first used. GetBookList grows the book and author arrays after a later rise.
+        /// is first used. GetBookList and GetAuthors grow them after a later rise.
         /// </summary>
         static bool[] _books_Checked = new bool[Data.MaxBookSiteID * 3];
+
+        static void GrowAuthorsChecked()
+        {
+            if (_authors_Checked.Length <= Data.MaxAuthorSiteID) Array.Resize(ref _authors_Checked, Data.MaxAuthorSiteID * 3);
+        }
         public static bool[] Books_Checked
         {
             get { return DataList._books_Checked; }

@@ -33,11 +33,6 @@ namespace Alvobex
             this.WindowState = FormWindowState.Maximized;
             // The second tab is an empty leftover; only the authors tab is shown.
             tcBookList.TabPages.Remove(TpUpdateBook);
-            // GetAuthors indexes the flags by site ID: they grow when an update brought larger IDs
-            // than they were sized for (as when the library was empty at first use).
-            bool[] authorFlags = DataList.Authors_Checked;
-            if (authorFlags.Length <= Data.MaxAuthorSiteID) Array.Resize(ref authorFlags, Data.MaxAuthorSiteID * 3);
-            DataList.Authors_Checked = authorFlags;
             _authorsOrginalNodes = DataList.GetAuthors();
             tpAuthors_tvAuthorsLists.Nodes.AddRange(_authorsOrginalNodes);
 
