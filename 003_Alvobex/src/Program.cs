@@ -47,16 +47,24 @@ namespace Alvobex
             }
             SelectedFont = Registery.ProgramFont.Name;
 
-            // Books are read last: each book row looks up its author, translator and category.
+            LoadData();
+            Time.TimeWithServer();
+
+            return new FrmMain();
+        }
+
+        /// <summary>
+        /// Reads the tables the screens use. Books are read last: each book row looks up its
+        /// author, translator and category.
+        /// </summary>
+        internal static void LoadData()
+        {
             Data.LoadCategories();
             Data.LoadAuthors();
             Data.LoadTranslators();
             Data.LoadNoteSubjects();
             Data.LoadNews();
             Data.LoadBooks();
-            Time.TimeWithServer();
-
-            return new FrmMain();
         }
     }
 }

@@ -91,12 +91,7 @@ namespace Alvobex
         private static void RestoreBackup(string backupFileAddress)
         {
             Backup.Restore(backupFileAddress);
-            Data.LoadCategories();
-            Data.LoadAuthors();
-            Data.LoadTranslators();
-            Data.LoadNoteSubjects();
-            Data.LoadNews();
-            Data.LoadBooks();
+            Program.LoadData();
         }
 
         private void InitializeComponent()
