@@ -448,6 +448,8 @@ namespace Alvobex
                     if (mnu.Checked)
                     {
                         tpAllBook_btnSelectedBookLanguage.Text = mnu.Text;
+                        // The code follows the text, so a change of program language translates the button too.
+                        tpAllBook_btnSelectedBookLanguage.TextCode = (mnu as SToolStripMenuItem).TextCode;
                         tpAllBook_btnSelectedBookLanguage.Image = mnu.Image;
                         return;
                     }
@@ -2081,6 +2083,8 @@ namespace Alvobex
                 CurrentShowBookListMode = mode;
                 Data.LoadBooks();
                 RefreshBookList();
+                // The book selected above came from the old list; as with one language, none is shown.
+                SetCurrentBook_Null();
             }
         }
 

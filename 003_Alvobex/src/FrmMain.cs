@@ -278,6 +278,8 @@ namespace Alvobex
                 {
                     mdiClient = ctl as MdiClient;
                     mdiClient.Click += mdiClient_DoubleClick;
+                    // Where the system reports the second click as a double click, no second Click comes.
+                    mdiClient.DoubleClick += FrmMain_DoubleClick;
                     break;
                 }
             }

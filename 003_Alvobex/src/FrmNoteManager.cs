@@ -341,27 +341,35 @@ namespace Alvobex
             // +30 each and column 1 also gets the 4, which adds 124. In the subject grid, columns
             // 1 to 3 get +40 each plus the 4 on column 1, which also adds 124. Below 1221, C#
             // division truncates toward zero, so the share and remainder go negative and the
-            // columns shrink.
+            // columns shrink, down to their MinimumWidth.
             int fixWight9 = (tpAllNote_gvNotes.Width - 1221);
 
             int spliteSurplus = fixWight9 % 12;
 
             fixWight9 = (int)fixWight9 / 12;
 
-            tpAllNote_gvNotes.Columns[1].Width =
-                clumOrginalSize1 + (fixWight9 * 3) + spliteSurplus;
+            SetColumnWidth(tpAllNote_gvNotes.Columns[1],
+                clumOrginalSize1 + (fixWight9 * 3) + spliteSurplus);
 
-            tpAllNote_gvNotes.Columns[2].Width = clumOrginalSize2 + (fixWight9 * 3);
+            SetColumnWidth(tpAllNote_gvNotes.Columns[2], clumOrginalSize2 + (fixWight9 * 3));
 
-            tpAllNote_gvNotes.Columns[3].Width = clumOrginalSize3 + (fixWight9 * 3);
+            SetColumnWidth(tpAllNote_gvNotes.Columns[3], clumOrginalSize3 + (fixWight9 * 3));
 
-            tpAllNote_gvNotes.Columns[4].Width = clumOrginalSize4 + (fixWight9 * 3);
+            SetColumnWidth(tpAllNote_gvNotes.Columns[4], clumOrginalSize4 + (fixWight9 * 3));
 
-            tpSgn_gvNotes.Columns[1].Width = clum2OrginalSize1 + (fixWight9 * 4) + spliteSurplus;
+            SetColumnWidth(tpSgn_gvNotes.Columns[1], clum2OrginalSize1 + (fixWight9 * 4) + spliteSurplus);
 
-            tpSgn_gvNotes.Columns[2].Width = clum2OrginalSize2 + (fixWight9 * 4) + 0;
+            SetColumnWidth(tpSgn_gvNotes.Columns[2], clum2OrginalSize2 + (fixWight9 * 4) + 0);
 
-            tpSgn_gvNotes.Columns[3].Width = clum2OrginalSize3 + (fixWight9 * 4) + 0;
+            SetColumnWidth(tpSgn_gvNotes.Columns[3], clum2OrginalSize3 + (fixWight9 * 4) + 0);
+        }
+
+        /// <summary>
+        /// A width under the column's MinimumWidth gives MinimumWidth, as in .NET (Mono throws instead).
+        /// </summary>
+        private static void SetColumnWidth(DataGridViewColumn column, int width)
+        {
+            column.Width = Math.Max(width, column.MinimumWidth);
         }
 
         /// <summary>

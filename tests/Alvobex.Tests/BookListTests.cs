@@ -231,6 +231,21 @@ namespace Alvobex.Tests
                 return false;
             });
             Assert.Equal(new[] { Tales }, Shown());
+            // No book of the old list stays on the panel, and the language button follows the choice.
+            Assert.Null(_list.CurrentBook);
+            Assert.Equal(1157, Field<SButton>(_list, "tpAllBook_btnSelectedBookLanguage").TextCode);
+        }
+
+        [Fact]
+        public void ADoubleClickOnTheEmptyMainWindowOpensTheList()
+        {
+            // A local message newer than the server's keeps the start-up prompt away.
+            new MisatixMessage { ID = int.MaxValue, Title = "", Body = "", UnformattedBody = "", RegisterDate = DateTime.Today }.SaveToLocalDataBase();
+            _main.Show();
+            MdiClient client = _main.Controls.OfType<MdiClient>().Single();
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(client, new object[] { EventArgs.Empty });
+            _list = FrmBookList.OpenedBookListForm;
+            Assert.True(FrmBookList.IsOpen);
         }
 
         [Theory]

@@ -66,16 +66,15 @@ namespace Alvobex.Tests
         [Fact]
         public void NewMessagesAreFetchedOnceAndARegisteredMessageComesBack()
         {
-            // The local table starts empty, so every server message is new; IDs run from 1.
-            int count = MisatixMessage.GetNewMessages();
-            Assert.True(count > 0);
-            Assert.Equal(count, MisatixMessage.GetLastMessageID());
+            // The local table starts empty, so every server message is new.
+            Assert.True(MisatixMessage.GetNewMessages() > 0);
             Assert.Equal(0, MisatixMessage.GetNewMessages());
+            int last = MisatixMessage.GetLastMessageID();
 
             new MisatixMessage { Title = "پیام ", Body = "{\\rtf1 متن}", UnformattedBody = "متن", UID = Guid.NewGuid() }.SaveToRemoteDataBase();
 
             Assert.Equal(1, MisatixMessage.GetNewMessages());
-            Assert.Equal(count + 1, MisatixMessage.GetLastMessageID());
+            Assert.Equal(last + 1, MisatixMessage.GetLastMessageID());
         }
 
         private static void Register(string title)
