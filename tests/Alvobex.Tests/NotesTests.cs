@@ -183,6 +183,17 @@ namespace Alvobex.Tests
         }
 
         [Fact]
+        public void ANarrowManagerKeepsItsColumnsAtTheirMinimumWidth()
+        {
+            // Another screen brought forward leaves the manager narrow; the columns then shrink
+            // no further than their MinimumWidth, where Mono would throw.
+            _manager.WindowState = FormWindowState.Normal;
+            _manager.Width = 300;
+            Click(_manager, "tpAllNote_gvNotes_Resize");
+            Assert.All(AllNotes.Columns.Cast<DataGridViewColumn>(), c => Assert.True(c.Width >= c.MinimumWidth));
+        }
+
+        [Fact]
         public void ANoteWithoutATitleIsNotSaved()
         {
             Answer(() => Click(_manager, "tpAllNote_btnNoteSubjectsManager_Click"), f =>
