@@ -668,6 +668,8 @@ namespace Alvobex
                 Program.MainForm.SetFormToTaskBar(frm, Languages.GetTextByCode(40));
                 frm.Show();
             }
+            else
+                ShowUsersNotesForm();
         }
         /// <summary>
         /// خروج منوي 
@@ -746,6 +748,8 @@ namespace Alvobex
                 Program.MainForm.SetFormToTaskBar(frm, Languages.GetTextByCode(44));
                 frm.Show();
             }
+            else
+                btnHelp_Click(null, null);
 
         }
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
@@ -1181,7 +1185,8 @@ namespace Alvobex
         private void btnSwitchWindows_Click(object sender, EventArgs e)
         {
             FrmSwitchForms frm = new FrmSwitchForms();
-            frm.ShowDialog();
+            // Not modal: Mono closes no other window (a record's close) while a modal one is active.
+            frm.Show(this);
         }
 
         private void menuStripOpenBooks_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

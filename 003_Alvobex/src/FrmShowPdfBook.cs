@@ -38,6 +38,7 @@ namespace Alvobex
             OpenBooks.OpenPdfBooks_SiteIDs.Add(CurrentBook_SiteID);
             OpenForms.RegisterOpenForm(this);
             Program.MainForm.AddToOpenBookMenu(this);
+            Program.MainForm.SetFormToTaskBar(this, CurrentBook.BookName);
             this.Text = CurrentBook.BookName;
             ResetToolTipText();
             pdfViewer.BookName = CurrentBook.BookName;

@@ -41,6 +41,7 @@ namespace Alvobex
             OpenBooks.OpenTextBooks_SiteIDs.Add(CurrentBookText.Book_SiteID);
             OpenForms.RegisterOpenForm(this);
             Program.MainForm.AddToOpenBookMenu(this);
+            Program.MainForm.SetFormToTaskBar(this, CurrentBookText.BookName);
             SetControlsTextAndFont();
             foreach (BookIndex index in CurrentBookText.BookIndexes)
             {
@@ -183,6 +184,7 @@ namespace Alvobex
             // rtbText
             // 
             this.rtbText.Dock = DockStyle.Fill;
+            this.rtbText.HideSelection = false;
             this.rtbText.Name = "rtbText";
             this.rtbText.ReadOnly = true;
             // 

@@ -127,9 +127,12 @@ namespace Alvobex
 
         private void lblClose_Click(object sender, EventArgs e)
         {
-            // BoundedForm must be set first; the parameterless constructor leaves it null.
+            // BoundedForm must be set first; the parameterless constructor leaves it null. The
+            // list keeps the keyboard, so Escape still closes it (Mono hands it on when a child closes).
+            Form list = FindForm();
             BoundedForm.Close();
             Dispose();
+            list.Focus();
         }
 
         #endregion

@@ -168,19 +168,26 @@ namespace Alvobex.Tests
             using (FrmSwitchForms switchForms = new FrmSwitchForms())
             {
                 switchForms.Show();
-                ThumbnailRecord[] records = Field<Panel>(switchForms, "pnlRecords").Controls.OfType<ThumbnailRecord>().ToArray();
+                ThumbnailRecord[] records = Field<Panel>(switchForms, "pnlRecords").Controls.OfType<ThumbnailRecord>().Where(r => r.BoundedForm is FrmShowTextBook).ToArray();
                 Assert.Equal(new[] { "Book 954", "Book 953" }, records.Select(r => r.RecordName));
                 switchForms.GetType().GetMethod("NewRecord_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(switchForms, new object[] { records[0], EventArgs.Empty });
             }
             Assert.Same(second, _parent.ActiveMdiChild);
 
-            _main.SetFormToTaskBar(first, "953");
+            // Each book has its own taskbar button.
             SRadioButton button = _main.pnlTaskBar.Controls.OfType<SRadioButton>().Single(b => b.Tag == first);
             button.Checked = true;
             Assert.Same(first, _parent.ActiveMdiChild);
 
+            // The switch button's list closes a window from its record while the list stays open.
+            Call(_main, "btnSwitchWindows_Click");
+            FrmSwitchForms list = Application.OpenForms.OfType<FrmSwitchForms>().Single();
+            ThumbnailRecord record = Field<Panel>(list, "pnlRecords").Controls.OfType<ThumbnailRecord>().Single(r => r.BoundedForm == second);
+            Call(record, "lblClose_Click");
+            Assert.True(second.IsDisposed);
+            list.Close();
+
             first.Close();
-            second.Close();
             Assert.Empty(strip.DropDownItems);
             Assert.Empty(_main.pnlTaskBar.Controls.OfType<SRadioButton>());
             Assert.Empty(OpenBooks.OpenTextBooks_SiteIDs);
