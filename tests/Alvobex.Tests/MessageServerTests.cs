@@ -28,6 +28,9 @@ namespace Alvobex.Tests
             _fresh = _db + ".fresh";
             File.Copy(_db, _fresh, true);
             Languages.LoadLanguage("farsi");
+            // The pool may hold connections to an earlier test's server, or the failure of a try
+            // made while no server ran (the main window checks for messages at start).
+            System.Data.SqlClient.SqlConnection.ClearAllPools();
             if (Listening())
                 return;
             string exe = Path.Combine(Path.GetDirectoryName(typeof(MisatixMessage).Assembly.Location), "MessageServer.exe");
@@ -45,8 +48,6 @@ namespace Alvobex.Tests
                 _server.Kill();
                 _server.WaitForExit();
                 File.Delete(_table);
-                // Pooled connections lead to the stopped server; the next test's server is a new one.
-                System.Data.SqlClient.SqlConnection.ClearAllPools();
             }
         }
 
