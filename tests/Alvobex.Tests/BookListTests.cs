@@ -12,45 +12,24 @@ namespace Alvobex.Tests
     /// Jobs 2-6: the book list update from the content server, the book list (modes, filters,
     /// search), downloads, favourites and deletion, each starting from an empty library.
     /// </summary>
-    public class BookListTests : IDisposable
+    public class BookListTests : MainWindowTest
     {
-        private readonly string _db = Connection.GetDBAddress().Replace('\\', '/');
-        private readonly string _fresh;
-        private readonly string _languageFilter = Registery.BookLanguageFilter;
-        private readonly FrmMain _main;
         private FrmBookList _list;
 
         public BookListTests()
         {
-            _fresh = _db + ".fresh";
-            File.Copy(_db, _fresh, true);
-            Registery.BookLanguageFilter = "all";
-            Languages.LoadLanguage("farsi");
             Servers.EnsureContentServer();
-            Load();
-            _main = new FrmMain();
-            Program.MainForm = _main;
+            Program.LoadData();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             if (_list != null) _list.Close();
-            _main.Dispose();
-            Registery.BookLanguageFilter = _languageFilter;
-            File.Copy(_fresh, _db, true);
-            File.Delete(_fresh);
+            base.Dispose();
             foreach (string dir in new[] { Book.GetBookDirectory(), Book.GetBookImageDirectory(), Author.GetAuthorImageDirectory() })
                 foreach (string file in Directory.GetFiles(dir.Replace('\\', '/')))
                     File.Delete(file);
-            Load();
-        }
-
-        private static void Load()
-        {
-            Data.LoadCategories();
-            Data.LoadAuthors();
-            Data.LoadTranslators();
-            Data.LoadBooks();
+            Program.LoadData();
         }
 
         /// <summary>Books > Update book list: FrmUpdateList runs its four stages and reports success.</summary>

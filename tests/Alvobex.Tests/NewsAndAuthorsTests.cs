@@ -12,47 +12,24 @@ namespace Alvobex.Tests
     /// Jobs 13 and 14: the news screen with the news of the content server, the authors screen and
     /// the author window of the book list, each starting from an empty library.
     /// </summary>
-    public class NewsAndAuthorsTests : IDisposable
+    public class NewsAndAuthorsTests : MainWindowTest
     {
-        private readonly string _db = Connection.GetDBAddress().Replace('\\', '/');
-        private readonly string _fresh;
-        private readonly string _languageFilter = Registery.BookLanguageFilter;
-        private readonly FrmMain _main;
         private readonly Form _parent = new Form { IsMdiContainer = true, Width = 1300, Height = 800 };
 
         public NewsAndAuthorsTests()
         {
-            _fresh = _db + ".fresh";
-            File.Copy(_db, _fresh, true);
-            Registery.BookLanguageFilter = "all";
-            Languages.LoadLanguage("farsi");
             Servers.EnsureContentServer();
-            // The main window is not shown, so its start-up work (the message check) does not run.
-            _main = new FrmMain();
-            Program.MainForm = _main;
             _parent.Show();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             _parent.Dispose();
-            _main.Dispose();
-            Registery.BookLanguageFilter = _languageFilter;
-            File.Copy(_fresh, _db, true);
-            File.Delete(_fresh);
+            base.Dispose();
             foreach (string dir in new[] { News.GetNewsImageDirectory(), Book.GetBookImageDirectory(), Author.GetAuthorImageDirectory() })
                 foreach (string file in Directory.GetFiles(dir.Replace('\\', '/')))
                     File.Delete(file);
-            Load();
-        }
-
-        private static void Load()
-        {
-            Data.LoadCategories();
-            Data.LoadAuthors();
-            Data.LoadTranslators();
-            Data.LoadNews();
-            Data.LoadBooks();
+            Program.LoadData();
         }
 
         private static T Field<T>(object owner, string name)
@@ -117,7 +94,7 @@ namespace Alvobex.Tests
             UpdateData.UpdateAuthorList(null, null, null, null);
             UpdateData.UpdateTranslatorList();
             UpdateData.UpdateCategorieList();
-            Load();
+            Program.LoadData();
 
             FrmAuthorsAndTranslators frm = new FrmAuthorsAndTranslators { MdiParent = _parent };
             frm.Show();

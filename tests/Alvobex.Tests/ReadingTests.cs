@@ -16,33 +16,19 @@ namespace Alvobex.Tests
     /// Jobs 7-9: reading text and PDF books in the main window, the open-books strip, the switch
     /// window and the taskbar; and the HTML to RTF conversion the text viewer shows.
     /// </summary>
-    public class ReadingTests : IDisposable
+    public class ReadingTests : MainWindowTest
     {
-        private readonly string _db = Connection.GetDBAddress().Replace('\\', '/');
-        private readonly string _fresh;
-        private readonly string _languageFilter = Registery.BookLanguageFilter;
-        private readonly FrmMain _main;
         private readonly Form _parent = new Form { IsMdiContainer = true, Width = 1000, Height = 700 };
 
         public ReadingTests()
         {
-            _fresh = _db + ".fresh";
-            File.Copy(_db, _fresh, true);
-            Registery.BookLanguageFilter = "all";
-            Languages.LoadLanguage("farsi");
-            // The main window is not shown, so its start-up work (the message check) does not run.
-            _main = new FrmMain();
-            Program.MainForm = _main;
             _parent.Show();
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
             _parent.Dispose();
-            _main.Dispose();
-            Registery.BookLanguageFilter = _languageFilter;
-            File.Copy(_fresh, _db, true);
-            File.Delete(_fresh);
+            base.Dispose();
         }
 
         private static T Field<T>(object owner, string name)
