@@ -91,8 +91,11 @@ namespace Alvobex
         static bool _getTimeFromServerSuccessfully = false;
         private static void AsyncTimeWithServerThread()
         {
-            Thread.Sleep(1000);
-            Time.CurrentServerDateTime = Time.CurrentServerDateTime.AddSeconds(1);
+            while (true)
+            {
+                Thread.Sleep(1000);
+                Time.CurrentServerDateTime = Time.CurrentServerDateTime.AddSeconds(1);
+            }
         }
     }
 }

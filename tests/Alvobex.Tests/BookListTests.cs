@@ -275,6 +275,24 @@ namespace Alvobex.Tests
         }
 
         [Fact]
+        public void BooksDownloadedSecondsApartGetDownloadDatesAsFarApart()
+        {
+            Update();
+            OpenList();
+            foreach (string name in new[] { Tales, Iran })
+            {
+                Select(name);
+                Call(_list, "tpAllBook_tsmiDownloadTextBook_Click");
+                Wait(() => !(bool)typeof(FrmBookList).GetProperty("Downloading", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_list));
+                DateTime end = DateTime.Now.AddSeconds(3);
+                while (DateTime.Now < end)
+                    Application.DoEvents();
+            }
+            Availability("3");
+            Assert.InRange((Book.GetBook("4").Download_Date - Book.GetBook("3").Download_Date).TotalSeconds, 2, 10);
+        }
+
+        [Fact]
         public void SeveralBooksDownloadTogether()
         {
             Update();
