@@ -37,12 +37,22 @@ namespace Alvobex
             {
                 cmbSubject.SelectedValue = note.Note_SubjectID;
                 txtTitle.Text = note.Title;
-                if (note.Body.StartsWith("{\\rtf"))
-                    editor.RtfText = note.Body;
-                // Mono's RichTextBox writes non-Latin text into its RTF wrongly; the plain text is shown then.
-                if (editor.UnformattedText.Trim() != note.UnformattedBody.Trim())
-                    editor.UnformattedText = note.UnformattedBody;
             }
+        }
+
+        /// <summary>
+        /// The stored RTF is given once the rich text box is on screen: set before, Mono's
+        /// RichTextBox keeps the text and drops its formatting.
+        /// </summary>
+        private void FrmAddNote_Shown(object sender, EventArgs e)
+        {
+            if (_note == null)
+                return;
+            if (_note.Body.StartsWith("{\\rtf"))
+                editor.RtfText = _note.Body;
+            // Mono's RichTextBox writes non-Latin text into its RTF wrongly; the plain text is shown then.
+            if (editor.UnformattedText.Trim() != _note.UnformattedBody.Trim())
+                editor.UnformattedText = _note.UnformattedBody;
         }
 
         private void LoadSubjects()
@@ -211,6 +221,7 @@ namespace Alvobex
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
+            this.Shown += new EventHandler(this.FrmAddNote_Shown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

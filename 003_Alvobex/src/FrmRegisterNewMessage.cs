@@ -30,9 +30,18 @@ namespace Alvobex
                 txtTitle.Text = message.Title;
                 txtTitle.ReadOnly = true;
                 editor.ShowOnly = true;
-                editor.RtfText = message.Body;
                 btnSend.Visible = false;
             }
+        }
+
+        /// <summary>
+        /// The stored RTF is given once the rich text box is on screen: set before, Mono's
+        /// RichTextBox keeps the text and drops its formatting.
+        /// </summary>
+        private void FrmRegisterNewMessage_Shown(object sender, EventArgs e)
+        {
+            if (_message != null)
+                editor.RtfText = _message.Body;
         }
 
         private void btnSend_Click(object sender, EventArgs e)
@@ -130,6 +139,7 @@ namespace Alvobex
             this.Name = "FrmRegisterNewMessage";
             this.RightToLeft = RightToLeft.Yes;
             this.ShowIcon = false;
+            this.Shown += new EventHandler(this.FrmRegisterNewMessage_Shown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -30,11 +30,19 @@ namespace Alvobex
             lblSubjectValue.Text = note.SubjectName;
             lblDateValue.Text = Tools.GetDate(DateShowMode.WhitCalendarName, note.RegisterDate, Calendars.Shamsi);
             lblTitleValue.Text = note.Title;
-            if (note.Body.StartsWith("{\\rtf"))
-                editor.RtfText = note.Body;
+        }
+
+        /// <summary>
+        /// The stored RTF is given once the rich text box is on screen: set before, Mono's
+        /// RichTextBox keeps the text and drops its formatting.
+        /// </summary>
+        private void FrmShowNotes_Shown(object sender, EventArgs e)
+        {
+            if (_note.Body.StartsWith("{\\rtf"))
+                editor.RtfText = _note.Body;
             // Mono's RichTextBox writes non-Latin text into its RTF wrongly; the plain text is shown then.
-            if (editor.UnformattedText.Trim() != note.UnformattedBody.Trim())
-                editor.UnformattedText = note.UnformattedBody;
+            if (editor.UnformattedText.Trim() != _note.UnformattedBody.Trim())
+                editor.UnformattedText = _note.UnformattedBody;
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -145,6 +153,7 @@ namespace Alvobex
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.TextCode = 1499;
+            this.Shown += new EventHandler(this.FrmShowNotes_Shown);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -149,6 +149,40 @@ namespace Alvobex.Tests
         }
 
         [Fact]
+        public void ABoldWordStaysBoldWhenTheNoteIsShownAndAfterAnEditOfTheTitle()
+        {
+            MakeSubjectWithNote("قالب", "پررنگ");
+            string id = AllNotes.Rows[0].Cells[5].Value.ToString();
+            AllNotes.Rows[0].Selected = true;
+            Answer(() => Click(_manager, "tpAllNote_btnEditNote_Click"), f =>
+            {
+                RichTextBox box = Get<Editor>(f, "editor").txtContent;
+                box.Text = "one bold word\nsecond line";
+                box.Select(4, 4);
+                box.SelectionFont = new System.Drawing.Font(box.Font, System.Drawing.FontStyle.Bold);
+                Click(f, "btnSave_Click");
+            });
+            Assert.Contains("\\b bold\\b0", Note.GetNote(id).Body);
+
+            string shown = null;
+            AllNotes.Rows[0].Selected = true;
+            Answer(() => Click(_manager, "tpAllNote_btnShowNote_Click"), f =>
+            {
+                shown = Get<Editor>(f, "editor").RtfText;
+                f.Close();
+            });
+            Assert.Contains("\\b bold\\b0", shown);
+
+            AllNotes.Rows[0].Selected = true;
+            Answer(() => Click(_manager, "tpAllNote_btnEditNote_Click"), f =>
+            {
+                Get<TextBox>(f, "txtTitle").Text = "عنوان دیگر";
+                Click(f, "btnSave_Click");
+            });
+            Assert.Contains("\\b bold\\b0", Note.GetNote(id).Body);
+        }
+
+        [Fact]
         public void AMovedNoteLeavesTheOldSubjectsListAndADeletedOneOnlyItsOwnRow()
         {
             MakeSubjectWithNote("الف", "یک");
