@@ -244,6 +244,10 @@ namespace Alvobex
         /// </summary>
         private static void SetFont(Control ctrl)
         {
+            // Under Mono a font change measures the children's anchors again at the size the
+            // control has then, and a screen behind another is shrunk to nothing. Held layout keeps
+            // the anchors as they are.
+            ctrl.SuspendLayout();
             try
             {
                 if (ctrl.Font.Name.ToLower() != "calibri")
@@ -258,6 +262,7 @@ namespace Alvobex
                 }
                 catch { }
             }
+            ctrl.ResumeLayout();
         }
         private static void SetFont(ToolStripMenuItem item)
         {

@@ -91,7 +91,10 @@ namespace Alvobex
 
         private void ClearNewsPanel()
         {
-            pnlNews.Controls.Clear();
+            // Each panel is disposed, which also takes it off pnlNews: under Mono a panel only
+            // removed still gets MouseEnter, and News_MouseEnter then has no parent.
+            while (pnlNews.Controls.Count > 0)
+                pnlNews.Controls[0].Dispose();
         }
 
         private void FrmNews_FormClosing(object sender, FormClosingEventArgs e)

@@ -64,6 +64,42 @@ namespace Alvobex.Tests
         }
 
         [Fact]
+        public void ASwitchOverTheNewsKeepsTheBookListBehindItAtItsSizeAndTakesAwayTheOldNewsPanels()
+        {
+            // A local message newer than the server's keeps the start-up prompt away.
+            new MisatixMessage { ID = int.MaxValue, Title = "", Body = "", UnformattedBody = "", RegisterDate = DateTime.Today }.SaveToLocalDataBase();
+            new News { News_SiteID = "9001", Language = "fa", Title = "خبر", ShortBody = "", Body = "", NewsDate = DateTime.Today }.Save();
+            using (FrmMain main = Program.Start())
+            {
+                main.Show();
+                FrmBookList list = new FrmBookList { MdiParent = main };
+                list.Show();
+                Control details = list.Controls.Find("tpAllBook_grp2", true).Single();
+                Application.DoEvents();
+                string[] designed = details.Controls.Cast<Control>().Select(c => c.Name + " " + c.Left + "-" + c.Right).ToArray();
+                FrmNews news = new FrmNews { MdiParent = main };
+                news.Show();
+                Control panels = news.Controls.Find("pnlNews", true).Single();
+                DateTime end = DateTime.Now.AddSeconds(20);
+                while (panels.Controls.Count == 0 && DateTime.Now < end)
+                    Application.DoEvents();
+                Control shownPanel = panels.Controls[0];
+
+                ToolStripMenuItem languages = (ToolStripMenuItem)main.MainMenuStrip.Items["languagesToolStripMenuItem"];
+                typeof(FrmMain).GetMethod("languageMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(main, new object[] { languages.DropDownItems.Cast<ToolStripItem>().Single(i => ((Languages)i.Tag).LanguageName == "english"), EventArgs.Empty });
+
+                // A panel taken off the news screen gets no more mouse events.
+                Assert.True(shownPanel.IsDisposed);
+                list.Activate();
+                Application.DoEvents();
+                Assert.Equal(designed, details.Controls.Cast<Control>().Select(c => c.Name + " " + c.Left + "-" + c.Right));
+                news.Close();
+                list.Close();
+            }
+        }
+
+        [Fact]
         public void EnglishFromTheLanguageMenuTurnsTheOpenWindowsAndAuthorsAndHoldsForTheNextStart()
         {
             // Messages waiting on the server are taken now, so the start's message check finds none.
