@@ -67,7 +67,9 @@ namespace Alvobex
                 JsonSerializer serial = new JsonSerializer();
                 object resultObject = serial.Deserialize(sr, typeof(JsonDateTime));
 
-                if (resultObject != null)
+                // Two requests may be under way (the start and a download); only the first answer
+                // starts the clock, which keeps running from then on.
+                if (resultObject != null && !_getTimeFromServerSuccessfully)
                 {
                     CurrentServerDateTime = Convert.ToDateTime((resultObject as JsonDateTime).Date);
                     StartAsyncTimeWithServer();
