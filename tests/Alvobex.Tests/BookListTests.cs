@@ -90,6 +90,11 @@ namespace Alvobex.Tests
             return _list;
         }
 
+        private bool Downloading
+        {
+            get { return (bool)typeof(FrmBookList).GetProperty("Downloading", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_list); }
+        }
+
         private TreeView Tree
         {
             get { return Field<TreeView>(_list, "tpAllBook_tvLists"); }
@@ -110,10 +115,10 @@ namespace Alvobex.Tests
             Tree.SelectedNode = Tree.Nodes.Cast<TreeNode>().Single(n => n.Text == bookName);
         }
 
-        /// <summary>Lets the reload the list starts in the background (Data.LoadBookThreadStart) finish.</summary>
-        private static void Settle()
+        /// <summary>Runs the message loop for the given time; the default lets the reload the list starts in the background (Data.LoadBookThreadStart) finish.</summary>
+        private static void Settle(double seconds = 0.5)
         {
-            DateTime end = DateTime.Now.AddSeconds(0.5);
+            DateTime end = DateTime.Now.AddSeconds(seconds);
             while (DateTime.Now < end)
                 Application.DoEvents();
         }
@@ -260,7 +265,7 @@ namespace Alvobex.Tests
             OpenList();
             Select(Tales);
             Call(_list, "tpAllBook_tsmiDownloadBoth_Click");
-            Wait(() => Book.CheckForExistBookPdfFile("3") && !(bool)typeof(FrmBookList).GetProperty("Downloading", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_list));
+            Wait(() => Book.CheckForExistBookPdfFile("3") && !Downloading);
             Assert.Equal(new[] { true, true }, Availability("3"));
             Assert.Equal(Tales, BookText.LoadBook("3").BookName);
 
@@ -283,10 +288,8 @@ namespace Alvobex.Tests
             {
                 Select(name);
                 Call(_list, "tpAllBook_tsmiDownloadTextBook_Click");
-                Wait(() => !(bool)typeof(FrmBookList).GetProperty("Downloading", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_list));
-                DateTime end = DateTime.Now.AddSeconds(3);
-                while (DateTime.Now < end)
-                    Application.DoEvents();
+                Wait(() => !Downloading);
+                Settle(3);
             }
             Availability("3");
             Assert.InRange((Book.GetBook("4").Download_Date - Book.GetBook("3").Download_Date).TotalSeconds, 2, 10);

@@ -47,6 +47,15 @@ namespace Alvobex.Tests
             return main.MainMenuStrip.Items[item].Text;
         }
 
+        /// <summary>Chooses the language from the Languages menu and returns the menu.</summary>
+        private static ToolStripMenuItem ChooseLanguage(FrmMain main, string name)
+        {
+            ToolStripMenuItem languages = (ToolStripMenuItem)main.MainMenuStrip.Items["languagesToolStripMenuItem"];
+            typeof(FrmMain).GetMethod("languageMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(main, new object[] { languages.DropDownItems.Cast<ToolStripItem>().Single(i => ((Languages)i.Tag).LanguageName == name), EventArgs.Empty });
+            return languages;
+        }
+
         [Fact]
         public void TheMainWindowOpensInTheSavedLanguageWithItsDataLoaded()
         {
@@ -85,9 +94,7 @@ namespace Alvobex.Tests
                     Application.DoEvents();
                 Control shownPanel = panels.Controls[0];
 
-                ToolStripMenuItem languages = (ToolStripMenuItem)main.MainMenuStrip.Items["languagesToolStripMenuItem"];
-                typeof(FrmMain).GetMethod("languageMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(main, new object[] { languages.DropDownItems.Cast<ToolStripItem>().Single(i => ((Languages)i.Tag).LanguageName == "english"), EventArgs.Empty });
+                ChooseLanguage(main, "english");
 
                 // A panel taken off the news screen gets no more mouse events.
                 Assert.True(shownPanel.IsDisposed);
@@ -112,10 +119,7 @@ namespace Alvobex.Tests
                 Application.DoEvents();
                 Assert.False(main.Controls["pnlScreen"].Visible);
                 Assert.False(main.Controls["pnlSettings"].Visible);
-                ToolStripMenuItem languages = (ToolStripMenuItem)main.MainMenuStrip.Items["languagesToolStripMenuItem"];
-                MethodInfo click = typeof(FrmMain).GetMethod("languageMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance);
-
-                click.Invoke(main, new object[] { languages.DropDownItems.Cast<ToolStripItem>().Single(i => ((Languages)i.Tag).LanguageName == "english"), EventArgs.Empty });
+                ToolStripMenuItem languages = ChooseLanguage(main, "english");
 
                 // The title also names the maximised child window.
                 Assert.StartsWith("Alvobex Library", main.Text);
