@@ -65,81 +65,88 @@ namespace Alvobex
         public static void FullBackup(string backupFileAddress, BackupMode backupMode)
         {
             FileStream fst = new FileStream(backupFileAddress, FileMode.Create, FileAccess.ReadWrite);
-
-            List<BackupFileInfo> BackupFilesInfo = new List<BackupFileInfo>();
-            long fileIndex = 0;
-
-            string DBAddress = Connection.GetDBAddress();
-            string bookDirectory = Book.GetBookDirectory();
-            string bookImageDirectory = Book.GetBookImageDirectory();
-            string authorImageDirectory = Author.GetAuthorImageDirectory();
-
-            FileInfo fileInfo = new FileInfo(DBAddress);
-            BackupFilesInfo.Add(new BackupFileInfo("DATABASE", fileInfo.Name, fileIndex, fileInfo.Length));
-            fileIndex += fileInfo.Length;
-
-            WriteFileToStream(ref fst, fileInfo.FullName);
-
-
-            // The database is always stored; any mode other than Full stores it alone.
-            if (backupMode == BackupMode.Full)
+            try
             {
-                foreach (string file in Directory.GetFiles(bookDirectory))
+
+                List<BackupFileInfo> BackupFilesInfo = new List<BackupFileInfo>();
+                long fileIndex = 0;
+
+                string DBAddress = Connection.GetDBAddress();
+                string bookDirectory = Book.GetBookDirectory();
+                string bookImageDirectory = Book.GetBookImageDirectory();
+                string authorImageDirectory = Author.GetAuthorImageDirectory();
+
+                FileInfo fileInfo = new FileInfo(DBAddress);
+                BackupFilesInfo.Add(new BackupFileInfo("DATABASE", fileInfo.Name, fileIndex, fileInfo.Length));
+                fileIndex += fileInfo.Length;
+
+                WriteFileToStream(ref fst, fileInfo.FullName);
+
+
+                // The database is always stored; any mode other than Full stores it alone.
+                if (backupMode == BackupMode.Full)
                 {
-                    FileInfo f2 = new FileInfo(file);
-                    BackupFilesInfo.Add(new BackupFileInfo("BOOK_FILE", f2.Name, fileIndex, f2.Length));
-                    fileIndex += f2.Length;
-                    WriteFileToStream(ref fst, f2.FullName);
+                    foreach (string file in Directory.GetFiles(bookDirectory))
+                    {
+                        FileInfo f2 = new FileInfo(file);
+                        BackupFilesInfo.Add(new BackupFileInfo("BOOK_FILE", f2.Name, fileIndex, f2.Length));
+                        fileIndex += f2.Length;
+                        WriteFileToStream(ref fst, f2.FullName);
+                    }
+                    foreach (string file in Directory.GetFiles(authorImageDirectory))
+                    {
+                        FileInfo f2 = new FileInfo(file);
+                        BackupFilesInfo.Add(new BackupFileInfo("AUTHOR_IMAGE", f2.Name, fileIndex, f2.Length));
+                        fileIndex += f2.Length;
+                        WriteFileToStream(ref fst, f2.FullName);
+                    }
+                    foreach (string file in Directory.GetFiles(bookImageDirectory))
+                    {
+                        FileInfo f2 = new FileInfo(file);
+                        BackupFilesInfo.Add(new BackupFileInfo("BOOK_IMAGE", f2.Name, fileIndex, f2.Length));
+                        fileIndex += f2.Length;
+                        WriteFileToStream(ref fst, f2.FullName);
+                    }
                 }
-                foreach (string file in Directory.GetFiles(authorImageDirectory))
-                {
-                    FileInfo f2 = new FileInfo(file);
-                    BackupFilesInfo.Add(new BackupFileInfo("AUTHOR_IMAGE", f2.Name, fileIndex, f2.Length));
-                    fileIndex += f2.Length;
-                    WriteFileToStream(ref fst, f2.FullName);
-                }
-                foreach (string file in Directory.GetFiles(bookImageDirectory))
-                {
-                    FileInfo f2 = new FileInfo(file);
-                    BackupFilesInfo.Add(new BackupFileInfo("BOOK_IMAGE", f2.Name, fileIndex, f2.Length));
-                    fileIndex += f2.Length;
-                    WriteFileToStream(ref fst, f2.FullName);
-                }
+
+
+                // The stream was newly created, so its length equals the bytes written so far, which
+                // is also fileIndex.
+                long fileInfo_StartIndex = fst.Length;
+                MemoryStream fileInfo_ms = new MemoryStream();
+                formatter.Serialize(fileInfo_ms, BackupFilesInfo);
+                byte[] fileInfo_Buffer = fileInfo_ms.ToArray();
+                long fileInfo_Lenght = fileInfo_ms.Length;
+                fst.Write(fileInfo_Buffer, 0, fileInfo_Buffer.Length);
+
+                BackupInfo backupInfo = new BackupInfo();
+                // Stored upper case, e.g. BackupMode.Full becomes "FULL".
+                backupInfo.BackupModel = backupMode.ToString().ToUpper();
+                backupInfo.Version = "1";
+                backupInfo.FileInfoLenght = fileInfo_Lenght;
+                backupInfo.FileInfoStartIndex = fileInfo_StartIndex;
+
+
+
+                MemoryStream mstream = new MemoryStream();
+
+                formatter.Serialize(mstream, backupInfo);
+
+                // The trailer has a fixed 2000 bytes so Restore can find it by seeking back from the
+                // end. Unused bytes stay zero. A serialized BackupInfo longer than 2000 bytes makes
+                // CopyTo throw.
+                byte[] buffer = new byte[2000];
+                mstream.ToArray().CopyTo(buffer, 0);
+                // Place array into file
+                fst.Write(buffer, 0, 2000);
+
+                // Closes the file
+                fst.Close();
             }
-
-
-            // The stream was newly created, so its length equals the bytes written so far, which
-            // is also fileIndex.
-            long fileInfo_StartIndex = fst.Length;
-            MemoryStream fileInfo_ms = new MemoryStream();
-            formatter.Serialize(fileInfo_ms, BackupFilesInfo);
-            byte[] fileInfo_Buffer = fileInfo_ms.ToArray();
-            long fileInfo_Lenght = fileInfo_ms.Length;
-            fst.Write(fileInfo_Buffer, 0, fileInfo_Buffer.Length);
-
-            BackupInfo backupInfo = new BackupInfo();
-            // Stored upper case, e.g. BackupMode.Full becomes "FULL".
-            backupInfo.BackupModel = backupMode.ToString().ToUpper();
-            backupInfo.Version = "1";
-            backupInfo.FileInfoLenght = fileInfo_Lenght;
-            backupInfo.FileInfoStartIndex = fileInfo_StartIndex;
-
-
-
-            MemoryStream mstream = new MemoryStream();
-
-            formatter.Serialize(mstream, backupInfo);
-
-            // The trailer has a fixed 2000 bytes so Restore can find it by seeking back from the
-            // end. Unused bytes stay zero. A serialized BackupInfo longer than 2000 bytes makes
-            // CopyTo throw.
-            byte[] buffer = new byte[2000];
-            mstream.ToArray().CopyTo(buffer, 0);
-            // Place array into file
-            fst.Write(buffer, 0, 2000);
-
-            // Closes the file
-            fst.Close();
+            finally
+            {
+                fst.Close();
+            }
         }
 
 
@@ -163,68 +170,70 @@ namespace Alvobex
         public static void Restore(string backupFileAddress)
         {
 
-            FileStream fst = new FileStream(backupFileAddress, FileMode.Open, FileAccess.Read);
-
-
-            byte[] buffer = new byte[2000];
-            MemoryStream backupInfoStream = new MemoryStream();
-
-            fst.Seek(fst.Length - 2000, SeekOrigin.Begin);
-            fst.Read(buffer, 0, buffer.Length);
-            backupInfoStream.Write(buffer, 0, buffer.Length);
-            backupInfoStream.Seek(0, SeekOrigin.Begin);
-
-            BackupInfo backupInfo = (BackupInfo)formatter.Deserialize(backupInfoStream);
-
-            backupInfoStream.Dispose();
-
-            MemoryStream fileinfo = new MemoryStream();
-            byte[] fileInfo_Buffer = new byte[backupInfo.FileInfoLenght];
-            fst.Seek(backupInfo.FileInfoStartIndex, SeekOrigin.Begin);
-            fst.Read(fileInfo_Buffer, 0, fileInfo_Buffer.Length);
-            fileinfo.Write(fileInfo_Buffer, 0, fileInfo_Buffer.Length);
-            fileinfo.Seek(0, SeekOrigin.Begin);
-
-            List<BackupFileInfo> BackupFileInfo = (List<BackupFileInfo>)formatter.Deserialize(fileinfo);
-
-            fileinfo.Dispose();
-
-            fst.Seek(0, SeekOrigin.Begin);
-
-            string DBAddress = Connection.GetDBAddress();
-            string bookDirectory = Book.GetBookDirectory();
-            string bookImageDirectory = Book.GetBookImageDirectory();
-            string authorImageDirectory = Author.GetAuthorImageDirectory();
-            foreach (BackupFileInfo item in BackupFileInfo)
+            using (FileStream fst = new FileStream(backupFileAddress, FileMode.Open, FileAccess.Read))
             {
-                byte[] fileByte = new byte[item.Lenght];
-                fst.Read(fileByte, 0, fileByte.Length);
 
-                string destinationAddress = "";
-                // An unknown type leaves the destination empty. Opening "" then fails inside
-                // SaveFile's catch, so that entry is skipped.
-                switch (item.FileType)
+
+                byte[] buffer = new byte[2000];
+                MemoryStream backupInfoStream = new MemoryStream();
+
+                fst.Seek(fst.Length - 2000, SeekOrigin.Begin);
+                fst.Read(buffer, 0, buffer.Length);
+                backupInfoStream.Write(buffer, 0, buffer.Length);
+                backupInfoStream.Seek(0, SeekOrigin.Begin);
+
+                BackupInfo backupInfo = (BackupInfo)formatter.Deserialize(backupInfoStream);
+
+                backupInfoStream.Dispose();
+
+                MemoryStream fileinfo = new MemoryStream();
+                byte[] fileInfo_Buffer = new byte[backupInfo.FileInfoLenght];
+                fst.Seek(backupInfo.FileInfoStartIndex, SeekOrigin.Begin);
+                fst.Read(fileInfo_Buffer, 0, fileInfo_Buffer.Length);
+                fileinfo.Write(fileInfo_Buffer, 0, fileInfo_Buffer.Length);
+                fileinfo.Seek(0, SeekOrigin.Begin);
+
+                List<BackupFileInfo> BackupFileInfo = (List<BackupFileInfo>)formatter.Deserialize(fileinfo);
+
+                fileinfo.Dispose();
+
+                fst.Seek(0, SeekOrigin.Begin);
+
+                string DBAddress = Connection.GetDBAddress();
+                string bookDirectory = Book.GetBookDirectory();
+                string bookImageDirectory = Book.GetBookImageDirectory();
+                string authorImageDirectory = Author.GetAuthorImageDirectory();
+                foreach (BackupFileInfo item in BackupFileInfo)
                 {
-                    case "DATABASE":
-                        destinationAddress = DBAddress;
-                        break;
-                    case "BOOK_FILE":
-                        destinationAddress = GetPathInsideDirectory(bookDirectory, item.FileName);
-                        break;
-                    case "BOOK_IMAGE":
-                        destinationAddress = GetPathInsideDirectory(bookImageDirectory, item.FileName);
-                        break;
-                    case "AUTHOR_IMAGE":
-                        destinationAddress = GetPathInsideDirectory(authorImageDirectory, item.FileName);
-                        break;
-                    default:
-                        break;
-                }
-                SaveFile(fileByte, destinationAddress);
-            }
+                    byte[] fileByte = new byte[item.Lenght];
+                    fst.Read(fileByte, 0, fileByte.Length);
 
-            fst.Close();
-            fst.Dispose();
+                    string destinationAddress = "";
+                    // An unknown type leaves the destination empty. Opening "" then fails inside
+                    // SaveFile's catch, so that entry is skipped.
+                    switch (item.FileType)
+                    {
+                        case "DATABASE":
+                            destinationAddress = DBAddress;
+                            break;
+                        case "BOOK_FILE":
+                            destinationAddress = GetPathInsideDirectory(bookDirectory, item.FileName);
+                            break;
+                        case "BOOK_IMAGE":
+                            destinationAddress = GetPathInsideDirectory(bookImageDirectory, item.FileName);
+                            break;
+                        case "AUTHOR_IMAGE":
+                            destinationAddress = GetPathInsideDirectory(authorImageDirectory, item.FileName);
+                            break;
+                        default:
+                            break;
+                    }
+                    SaveFile(fileByte, destinationAddress);
+                }
+
+                fst.Close();
+                fst.Dispose();
+            }
 
         }
 
@@ -248,7 +257,8 @@ namespace Alvobex
         }
 
         /// <summary>
-        /// Overwrites any existing file; every error is swallowed.
+        /// Overwrites any existing file. Only the empty destination of a skipped entry fails here
+        /// unseen; a file that cannot be written fails the restore.
         /// </summary>
         private static void SaveFile(byte[] fileByte, string destinationAddress)
         {
@@ -260,7 +270,7 @@ namespace Alvobex
                     fs.Close();
                 }
             }
-            catch { }
+            catch (ArgumentException) { }
         }
     }
 }

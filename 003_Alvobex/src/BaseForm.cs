@@ -28,9 +28,9 @@ namespace Alvobex
                     this.ResumeLayout();
                     base.WndProc(ref m);
                     break;
-                // This message is not passed on to base.WndProc.
                 case 0x03:
                     this.ResumeLayout();
+                    base.WndProc(ref m);
                     break;
                 default:
                     // Hide Scroll Bar

@@ -60,7 +60,9 @@ namespace Alvobex
                 imageOriginal.SetResolution(_resizeWidth, _resizedHeight);
 
                 this.FormThumbnail = new Bitmap(_resizeWidth, _resizedHeight);
-                Graphics.FromImage(this.FormThumbnail).DrawImage(imageOriginal, new Rectangle(0, 0, _resizeWidth, _resizedHeight));
+                using (Graphics thumbnailGraphics = Graphics.FromImage(this.FormThumbnail))
+                    thumbnailGraphics.DrawImage(imageOriginal, new Rectangle(0, 0, _resizeWidth, _resizedHeight));
+                imageOriginal.Dispose();
                 
             }
         }
@@ -288,7 +290,7 @@ namespace Alvobex
         public void SetContextMenuText(ContextMenuStrip menu)
         {
             foreach (ToolStripMenuItem item in menu.Items)
-                if (item is SToolStripMenuItem)
+                if (item is SToolStripMenuItem && (item as SToolStripMenuItem).TextCode != 0)
                 {
                     item.Text = Languages.GetTextByCode((item as SToolStripMenuItem).TextCode);
                 }

@@ -754,16 +754,15 @@ namespace Alvobex
         }
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (!CloseByApplication)
+            if (!CloseByApplication && e.CloseReason != CloseReason.WindowsShutDown)
             {
-                // Closing is cancelled in both branches, so this form is never closed through the
-                // normal close path. When CloseByApplication is false the window is only hidden
+                // Unless CloseByApplication is set or Windows shuts down, the window is only hidden
                 // and the process keeps running behind the tray icon. The program ends through
                 // CloseApp, which kills the process.
                 e.Cancel = true;
                 Program.MainForm.Visible = false;
             }
-            else { e.Cancel = true; }
+            else { e.Cancel = false; }
         }
 
         private void FrmMain_DoubleClick(object sender, EventArgs e)
@@ -994,13 +993,13 @@ namespace Alvobex
                 {
                     // Each constructor throws if the chosen family cannot draw that style, so a
                     // font that lacks bold, italic, regular, strikeout or underline falls into the
-                    // catch below and is never saved. The created fonts are only probes; only the
-                    // dialog's own font is stored.
-                    Font f = new Font(fontDialog.Font.Name, fontDialog.Font.Size, FontStyle.Bold);
-                    f = new Font(fontDialog.Font.Name, fontDialog.Font.Size, FontStyle.Italic);
-                    f = new Font(fontDialog.Font.Name, fontDialog.Font.Size, FontStyle.Regular);
-                    f = new Font(fontDialog.Font.Name, fontDialog.Font.Size, FontStyle.Strikeout);
-                    f = new Font(fontDialog.Font.Name, fontDialog.Font.Size, FontStyle.Underline);
+                    // catch below and is never saved. The created fonts are only probes, disposed at
+                    // once; only the dialog's own font is stored.
+                    new Font(fontDialog.Font.Name, fontDialog.Font.Size, FontStyle.Bold).Dispose();
+                    new Font(fontDialog.Font.Name, fontDialog.Font.Size, FontStyle.Italic).Dispose();
+                    new Font(fontDialog.Font.Name, fontDialog.Font.Size, FontStyle.Regular).Dispose();
+                    new Font(fontDialog.Font.Name, fontDialog.Font.Size, FontStyle.Strikeout).Dispose();
+                    new Font(fontDialog.Font.Name, fontDialog.Font.Size, FontStyle.Underline).Dispose();
                     Registery.ProgramFont = fontDialog.Font;
                     RefreshAllFormInterfaces();
                 }

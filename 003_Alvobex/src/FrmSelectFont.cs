@@ -457,34 +457,35 @@ namespace Alvobex
 		/// </summary>
 		private string ShowFontDialog(string alreadySelectedFont = "")
 		{
-			System.Windows.Forms.FontDialog fntDialog = new System.Windows.Forms.FontDialog();
-			// An empty name leaves the dialog on its default font. The size 12 only seeds the
-			// dialog.
-			if(alreadySelectedFont != "")
-				fntDialog.Font = new System.Drawing.Font(alreadySelectedFont, 12);
-			if(fntDialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+			using (System.Windows.Forms.FontDialog fntDialog = new System.Windows.Forms.FontDialog())
 			{
-				// Each style is built once so that a family lacking any one of them is rejected
-				// here with a warning instead of being returned and stored.
-				try
+				// An empty name leaves the dialog on its default font. The size 12 only seeds the
+				// dialog.
+				if(alreadySelectedFont != "")
+					fntDialog.Font = new System.Drawing.Font(alreadySelectedFont, 12);
+				if(fntDialog.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
 				{
-					System.Drawing.Font testF;
-					testF = new System.Drawing.Font(fntDialog.Font.Name, fntDialog.Font.Size, System.Drawing.FontStyle.Bold);
-					testF = new System.Drawing.Font(fntDialog.Font.Name, fntDialog.Font.Size, System.Drawing.FontStyle.Italic);
-					testF = new System.Drawing.Font(fntDialog.Font.Name, fntDialog.Font.Size, System.Drawing.FontStyle.Regular);
-					testF = new System.Drawing.Font(fntDialog.Font.Name, fntDialog.Font.Size, System.Drawing.FontStyle.Strikeout);
-					testF = new System.Drawing.Font(fntDialog.Font.Name, fntDialog.Font.Size, System.Drawing.FontStyle.Underline);
+					// Each style is built once so that a family lacking any one of them is rejected
+					// here with a warning instead of being returned and stored.
+					try
+					{
+						new System.Drawing.Font(fntDialog.Font.Name, fntDialog.Font.Size, System.Drawing.FontStyle.Bold).Dispose();
+						new System.Drawing.Font(fntDialog.Font.Name, fntDialog.Font.Size, System.Drawing.FontStyle.Italic).Dispose();
+						new System.Drawing.Font(fntDialog.Font.Name, fntDialog.Font.Size, System.Drawing.FontStyle.Regular).Dispose();
+						new System.Drawing.Font(fntDialog.Font.Name, fntDialog.Font.Size, System.Drawing.FontStyle.Strikeout).Dispose();
+						new System.Drawing.Font(fntDialog.Font.Name, fntDialog.Font.Size, System.Drawing.FontStyle.Underline).Dispose();
 
-					return fntDialog.Font.Name;
-				}
-				catch
-				{
-					FrmMessage f = new FrmMessage(Languages.GetTextByCode(54), false, 650, Languages.GetTextByCode(55), MessageIcon.Warning);
-					f.ShowDialog();
-				}
+						return fntDialog.Font.Name;
+					}
+					catch
+					{
+						FrmMessage f = new FrmMessage(Languages.GetTextByCode(54), false, 650, Languages.GetTextByCode(55), MessageIcon.Warning);
+						f.ShowDialog();
+					}
 
+				}
+				return "";
 			}
-			return "";
 		}
 		
 		/// <summary>
@@ -547,14 +548,16 @@ namespace Alvobex
 		/// </summary>
 		private Color ShowColorDialog(Color color)
 		{
-			ColorDialog cdlg = new ColorDialog();
-			cdlg.Color = color;
-			if(cdlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+			using (ColorDialog cdlg = new ColorDialog())
 			{
-				return cdlg.Color;
+				cdlg.Color = color;
+				if(cdlg.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+				{
+					return cdlg.Color;
+				}
+				else
+					return Color.Transparent;
 			}
-			else
-				return Color.Transparent;
 		}
 
 		private void btnOK_Click(object sender, System.EventArgs e)

@@ -93,6 +93,26 @@ namespace Alvobex.Tests
         }
 
         [Fact]
+        public void ARestoreThatCannotWriteAFileFails()
+        {
+            string book = Book.GetBookDirectory().Replace('\\', '/') + "restore-" + Guid.NewGuid().ToString("N");
+            string backup = Path.Combine(Path.GetTempPath(), "backup-" + Guid.NewGuid().ToString("N") + ".bak");
+            File.WriteAllText(book, "text");
+            Backup.FullBackup(backup, BackupMode.Full);
+            File.Delete(book);
+            Directory.CreateDirectory(book);
+            try
+            {
+                Assert.ThrowsAny<Exception>(() => Backup.Restore(backup));
+            }
+            finally
+            {
+                Directory.Delete(book);
+                File.Delete(backup);
+            }
+        }
+
+        [Fact]
         public void UpdateCheckAgainstANewerVersionStartsTheUpdater()
         {
             Servers.EnsureContentServer();
@@ -220,6 +240,17 @@ namespace Alvobex.Tests
                 Assert.False(main.Visible);
                 Call(main, "notifyIcon_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
                 Assert.True(main.Visible);
+
+                FrmMain.CloseByApplication = true;
+                try
+                {
+                    main.Close();
+                    Assert.True(main.IsDisposed);
+                }
+                finally
+                {
+                    FrmMain.CloseByApplication = false;
+                }
             });
         }
 
