@@ -649,6 +649,9 @@ namespace Alvobex
 
         private void FrmDownloadBooks_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // A window closed mid-download (title bar or Escape) cancels it as the cancel button
+            // does, so no timer, blinking or download goes on against the closed window.
+            if (btnStartDownload.Tag.ToString() == "Cancel") btnStartDownload_Click(null, null);
             if (_successDownloadCount != 0) Data.LoadBooks();
         }
 

@@ -323,6 +323,26 @@ namespace Alvobex.Tests
         }
 
         [Fact]
+        public void ClosingTheDownloadWindowMidDownloadStopsTheDownload()
+        {
+            Update();
+            OpenList();
+            using (FrmDownloadBooks frm = new FrmDownloadBooks(new List<TreeNode> { Tree.Nodes[0], Tree.Nodes[1] }))
+            {
+                // Started once the rows are in, closed (as by the title bar) once a cell blinks.
+                Answer(() => frm.ShowDialog(), f =>
+                {
+                    Button start = Field<Button>(f, "btnStartDownload");
+                    if ((string)start.Tag == "Download" && Field<DataGridView>(f, "dgvDownloadList").Rows.Count == 2)
+                        start.PerformClick();
+                    return Field<System.Threading.Thread>(f, "_coloringCellThread") != null;
+                });
+                Assert.False(Field<Timer>(frm, "downloadTimer").Enabled);
+                Wait(() => !Field<System.Threading.Thread>(frm, "_coloringCellThread").IsAlive);
+            }
+        }
+
+        [Fact]
         public void AFavouriteIsListedByTheFavouriteFilterUntilItIsRemoved()
         {
             Update();
