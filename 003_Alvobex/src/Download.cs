@@ -186,6 +186,8 @@ namespace Alvobex
 
             long totalDownloadSize = 0;
             totalDownloadSize = response.ContentLength;
+            // A reply without a length (-1) gives the bar no maximum, so it is left as it is.
+            if (totalDownloadSize < 0) prgsBar = null;
 
             int bytesSize = 0;
             MemoryStream ms = new MemoryStream();

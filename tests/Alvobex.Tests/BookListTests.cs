@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -340,6 +343,25 @@ namespace Alvobex.Tests
                 Assert.False(Field<Timer>(frm, "downloadTimer").Enabled);
                 Wait(() => !Field<System.Threading.Thread>(frm, "_coloringCellThread").IsAlive);
             }
+        }
+
+        [Fact]
+        public void AFileWithoutALengthDownloadsWithAProgressBar()
+        {
+            TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            server.BeginAcceptTcpClient(r =>
+            {
+                using (TcpClient client = server.EndAcceptTcpClient(r))
+                {
+                    client.GetStream().Read(new byte[4096], 0, 4096);
+                    byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.0 200 OK\r\n\r\nbook");
+                    client.GetStream().Write(reply, 0, reply.Length);
+                }
+            }, null);
+            byte[] file = new Download().GetFile("http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port + "/", new ProgressBar());
+            server.Stop();
+            Assert.Equal("book", Encoding.ASCII.GetString(file));
         }
 
         [Fact]
