@@ -491,7 +491,7 @@ namespace Alvobex
                     case "success": //--------------------
                         StopSetCellDownloadingStyleThread();
                         ResetCurrentRowCellColor(rowIndex);
-                        // Only success lowers the count, which disables the start button once it
+                        // Success and error lower the count, which disables the start button once it
                         // reaches zero.
                         NumberOfDownloadableBooks--;
                         progressBarDownload.Visible = false;
@@ -524,6 +524,8 @@ namespace Alvobex
                     case "error": //--------------------
                         StopSetCellDownloadingStyleThread();
                         ResetCurrentRowCellColor(rowIndex);
+                        // The cell is unticked below, so the count drops as for a click.
+                        NumberOfDownloadableBooks--;
                         progressBarDownload.Visible = false;
                         progressBarDownload.Value = 0;
                         if (bookVersion == BookVersion.Pdf)
