@@ -973,11 +973,8 @@ namespace Alvobex
             {
                 selectAllSToolStripMenuItem.Enabled = true;
                 deselectAllSToolStripMenuItem.Enabled = true;
-                if (selectedTreeNodes.Count != 0)
-                {
-                    contextMSDownload_tsmi_downloadSelectedBooks.Enabled = true;
-                    contextMSDownload_tsmi_removeSelectedBooks.Enabled = true;
-                }
+                contextMSDownload_tsmi_downloadSelectedBooks.Enabled = selectedTreeNodes.Count != 0;
+                contextMSDownload_tsmi_removeSelectedBooks.Enabled = selectedTreeNodes.Count != 0;
 
                 contextMSDownload_tsmi_cancel.Enabled = true;
                 contextMenuStripBookDownload.Show(tpAllBook_btnTreeViewMenu.PointToScreen(new Point(0, 0)).X - contextMenuStripBookDownload.Width + 24, tpAllBook_btnTreeViewMenu.PointToScreen(new Point(0, 0)).Y + 25);
@@ -1196,8 +1193,10 @@ namespace Alvobex
             {
                 try
                 {
-                    string directUrl = Tools.GetFilesAddressOnWeb(UrlAddress.WebSiteAddress() + CurrentBook.DownloadLink_Image);
-                    ImageOnWeb.SaveBookImage(ImageOnWeb.GetImageFromWeb(directUrl), CurrentBook.Book_SiteID.ToString());
+                    // The book is read once, so a book selected meanwhile does not get this cover.
+                    Book book = CurrentBook;
+                    string directUrl = Tools.GetFilesAddressOnWeb(UrlAddress.WebSiteAddress() + book.DownloadLink_Image);
+                    ImageOnWeb.SaveBookImage(ImageOnWeb.GetImageFromWeb(directUrl), book.Book_SiteID.ToString());
                     Invoke(new ThreadStart(LoadBookImage));
                 }
                 catch { }
