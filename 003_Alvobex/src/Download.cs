@@ -44,6 +44,8 @@ namespace Alvobex
         public void DownloadBookFile(string url,Book book, BookVersion bookVersion)
         {
             Time.TimeWithServer();
+            // Reset here, not in the thread, so a Cancel right after this call is kept.
+            CANCEL_FLAG = false;
             _currentDownloadedBook = book;
             _urlForDownload = url;
             _book_siteID = book.Book_SiteID;
@@ -61,7 +63,6 @@ namespace Alvobex
         {
             try
             {
-                CANCEL_FLAG = false;
                 _webClient = new WebClient();
                 // Adding the event field copies the delegate list as it stands now. Progress
                 // handlers must be attached before DownloadBookFile is called.
@@ -213,7 +214,9 @@ namespace Alvobex
                     throw new CancelDownloadException();
                 }
 
-                bytesSize = reader.Read(downBuffer, 0, 65535);
+                // A failed read closes the response, freeing the connection, before the error goes on.
+                try { bytesSize = reader.Read(downBuffer, 0, 65535); }
+                catch { response.Close(); throw; }
                 totalBytes += bytesSize;
                 ms.Write(downBuffer, 0, bytesSize);
 

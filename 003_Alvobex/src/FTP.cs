@@ -52,7 +52,9 @@ namespace Alvobex
                     throw new CancelDownloadException();
                 }
 
-                bytesSize = strRead.Read(downBuffer, 0, 65535);
+                // A failed read closes the response, freeing the connection, before the error goes on.
+                try { bytesSize = strRead.Read(downBuffer, 0, 65535); }
+                catch { fties.Close(); throw; }
                 totalBytes += bytesSize;
                 msStreemer.Write(downBuffer, 0, bytesSize);
                 if (prgsBar != null)

@@ -53,7 +53,8 @@ namespace Alvobex
 				}
 				else return null;
 			}
-			catch { return null; }
+			// A failed read closes the response too, so its connection is freed.
+			catch { if (resp != null) resp.Close(); return null; }
 		}
 
 		/// <summary>
