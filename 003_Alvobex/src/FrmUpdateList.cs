@@ -51,13 +51,14 @@ namespace Alvobex
                 this.OnSuccessUpdateBookList("Categories");
                 this.OnSuccessUpdateBookList("Finish");
                 // The message is shown by the UI thread, which owns the windows; the worker waits for it.
-                this.Invoke(new Func<DialogResult>(() => new FrmMessage(Languages.GetTextByCode(288), false, 500, Languages.GetTextByCode(289), MessageIcon.Success).ShowDialog()));
+                // A modal window is not disposed by closing it, so each message is disposed after it.
+                this.Invoke(new Func<DialogResult>(() => { using (FrmMessage frm = new FrmMessage(Languages.GetTextByCode(288), false, 500, Languages.GetTextByCode(289), MessageIcon.Success)) return frm.ShowDialog(); }));
             }
             catch (ThreadAbortException)//pressed cancel button
             { }
             catch (Exception ex)
             {
-                this.Invoke(new Func<DialogResult>(() => new FrmMessage(Languages.GetTextByCode(290), false, 500, Languages.GetTextByCode(291), MessageIcon.Warning).ShowDialog()));
+                this.Invoke(new Func<DialogResult>(() => { using (FrmMessage frm = new FrmMessage(Languages.GetTextByCode(290), false, 500, Languages.GetTextByCode(291), MessageIcon.Warning)) return frm.ShowDialog(); }));
                 // Called from the worker, so CloseForm marshals to the UI thread.
                 this.CloseForm();
             }
@@ -187,6 +188,7 @@ namespace Alvobex
                     newBookDownloadThread.Abort();
                     this.Close();
                 } 
+                frmMsg.Dispose();
             }
             else
                 this.Close();
