@@ -6,8 +6,7 @@ using System.Drawing;
 namespace Alvobex
 {
 	/// <summary>
-	/// The two builders and _lastFormatting are never reset, so each GetRtfAndText result holds
-	/// everything appended since this instance was made.
+	/// Each GetRtfAndText call starts from empty builders, so its result holds only that document.
 	/// </summary>
 	public class HtmlToRTF
 	{
@@ -136,6 +135,9 @@ namespace Alvobex
 			
 			_elementsQueue.Clear();
 			_styleQueue.Clear();
+			_rtfStringBuilder.Clear();
+			_txtStringBuilder.Clear();
+			_lastFormatting = "";
 			// Both lists are stacks with the top at index 0. The base style sits below every
 			// pushed style, and a close tag pops only while elements remain, so the base style is
 			// never removed.
@@ -179,8 +181,7 @@ namespace Alvobex
 				}
 				else if (element.Type == ElementType.SingleTag)
 				{
-					  // Only the self-closing form is caught here; "<hr>" is treated as an open
-					  // tag.
+					  // "<hr>" and "<br>" count as single tags with or without the slash.
 					  if(element.TextOrTagName == "hr")
 					  {
 						  _rtfStringBuilder.Append(@"\line");
@@ -268,7 +269,8 @@ namespace Alvobex
 		private int _indexOfAtt = 0;
 		/// <summary>
 		/// The tag name is the first run of characters other than "&lt;", "/", "&gt;" and space.
-		/// "&lt;/" marks a close tag, "/&gt;" a single tag, and anything else an open tag.
+		/// "&lt;/" marks a close tag, "/&gt;" or the name br or hr a single tag, and anything else an
+		/// open tag.
 		/// </summary>
 		public HtmlElement GetHtmlElementWithClass(string txtTag)
 		{
@@ -285,7 +287,7 @@ namespace Alvobex
 			element.Type = ElementType.OpenTag;
 			if (txtTag.IndexOf("</") >= 0)
 				element.Type = ElementType.CloseTag;
-			else if (txtTag.IndexOf("/>") >= 0)
+			else if (txtTag.IndexOf("/>") >= 0 || element.TextOrTagName == "br" || element.TextOrTagName == "hr")
 				element.Type = ElementType.SingleTag;
 
 			//Tag Attribute Align .....................
@@ -332,6 +334,7 @@ namespace Alvobex
 			string styleValue = "";
 
 			int col_index = txtTag.IndexOf("=", _indexOfAtt + attName.Length);
+			if (col_index == -1) return null;
 
 			char ch;
 			for (int i = col_index; i < txtTag.Length; i++)

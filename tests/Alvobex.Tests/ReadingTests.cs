@@ -183,7 +183,10 @@ namespace Alvobex.Tests
         [Fact]
         public void HtmlKeepsTheTextAfterItsLastTagAndBreaksLinesOnlyAfterLineTags()
         {
-            Assert.Equal("Short stories" + Environment.NewLine + "of the road", new HtmlToRTF().GetRtfAndText("<p><b>Short</b> stories</p>of the road").Text);
+            HtmlToRTF converter = new HtmlToRTF();
+            Assert.Equal("Short stories" + Environment.NewLine + "of the road", converter.GetRtfAndText("<p><b>Short</b> stories</p>of the road").Text);
+            // The same converter again, a break without its slash, and an attribute name with no "=" after it.
+            Assert.Equal("a" + Environment.NewLine + "b" + Environment.NewLine, converter.GetRtfAndText("<p title=\"text align note\">a<br>b</p>").Text);
         }
     }
 }
