@@ -210,8 +210,8 @@ namespace Alvobex
 				txtUnicode += @"\u" + ((int)c).ToString() + "?";
 
 			// Control words are written only when the formatting differs from the last one
-			// written. The base style has no RtfFormatting, so text outside any tag gets only what
-			// the header sets.
+			// written. Text outside any tag gets the base style's formatting, which also ends a
+			// closed tag's formatting.
 			if (_lastFormatting != ((TextStyle)_styleQueue[0]).RtfFormatting)
 			{
 				_lastFormatting = ((TextStyle)_styleQueue[0]).RtfFormatting;
@@ -292,8 +292,8 @@ namespace Alvobex
 
 			//Tag Attribute Align .....................
 			string textAlign = GetAttributeByName("align", txtTag);
-			// Alignment is never None here, so RefreshStyle always sets an alignment.
-			element.Alignment = ElementAlignment.Right;
+			// None keeps the alignment of the enclosing tag in RefreshStyle.
+			element.Alignment = ElementAlignment.None;
 			if (textAlign != null)
 			{
 				if (textAlign == "left")        element.Alignment = ElementAlignment.Left;
@@ -409,13 +409,14 @@ namespace Alvobex
 
 			public TextStyle()
 			{
-				Align = @"\ql";
+				Align = @"\qr";
 				Bold = @"\b0";
 				Italic = @"\i0";
 				Underline = @"\ulnone";
 				Color = @"\cf1";
 				FontName = @"\f0";
 				FontSize = 0;
+				RtfFormatting = FontName + Align + Bold + Italic + Underline + @"\fs" + (FontSize + DefaultFontSize) + Color;
 			}
 			public string RtfFormatting { get; set; }
 			/// <summary>

@@ -188,5 +188,17 @@ namespace Alvobex.Tests
             // The same converter again, a break without its slash, and an attribute name with no "=" after it.
             Assert.Equal("a" + Environment.NewLine + "b" + Environment.NewLine, converter.GetRtfAndText("<p title=\"text align note\">a<br>b</p>").Text);
         }
+
+        [Fact]
+        public void HtmlTextAfterATagTakesTheFormattingAndAlignmentAroundIt()
+        {
+            string rtf = HtmlToRTF.GetRtfHeader(new HtmlToRTF.RtfHeaderOption()) + new HtmlToRTF().GetRtfAndText("<h1>Title</h1>text").RTF + "}";
+            using (RichTextBox box = new RichTextBox { Rtf = rtf })
+            {
+                box.Select(box.Text.IndexOf("text"), 4);
+                Assert.False(box.SelectionFont.Bold);
+            }
+            Assert.DoesNotContain(@"\qr", new HtmlToRTF().GetRtfAndText("<p align=\"center\">a <strong>b</strong></p>").RTF);
+        }
     }
 }
