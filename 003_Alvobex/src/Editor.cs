@@ -138,6 +138,10 @@ namespace Alvobex
 
         private void btnBold_Click(object sender, EventArgs e)
         {
+            // RichTextBox gives a null SelectionFont when the selection mixes fonts; such a
+            // selection is left as it is here and in the two handlers below.
+            if (txtContent.SelectionFont == null)
+                return;
             // The OR leaves the style unchanged only when bold is already set; XOR then clears
             // just that bit and keeps the others, e.g. Bold|Italic becomes Italic.
             if (!(txtContent.SelectionFont.Style | FontStyle.Bold).Equals(txtContent.SelectionFont.Style)) 
@@ -152,6 +156,8 @@ namespace Alvobex
 
         private void btnItalic_Click(object sender, EventArgs e)
         {
+            if (txtContent.SelectionFont == null)
+                return;
             if (!(txtContent.SelectionFont.Style | FontStyle.Italic).Equals(txtContent.SelectionFont.Style)) 
             {
                 txtContent.SelectionFont = new Font(txtContent.SelectionFont.FontFamily, txtContent.SelectionFont.Size, txtContent.SelectionFont.Style | FontStyle.Italic);
@@ -165,6 +171,8 @@ namespace Alvobex
 
         private void btnUnderLine_Click(object sender, EventArgs e)
         {
+            if (txtContent.SelectionFont == null)
+                return;
             if (!(txtContent.SelectionFont.Style | FontStyle.Underline).Equals(txtContent.SelectionFont.Style)) 
             {
                 txtContent.SelectionFont = new Font(txtContent.SelectionFont.FontFamily, txtContent.SelectionFont.Size, txtContent.SelectionFont.Style | FontStyle.Underline);
