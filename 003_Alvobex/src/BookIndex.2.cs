@@ -23,7 +23,7 @@ namespace Alvobex
             // after the new one and are shorter than it. The new range itself is always kept.
             // Going backwards lets RemoveAt leave unvisited items in place.
             int i = _coloringSelections.Count - 1;
-            while (i > 0)
+            while (i >= 0)
             {
                 if (_coloringSelections[i] == coloring)
                 {
@@ -91,6 +91,7 @@ namespace Alvobex
                     else if (removeSelection.SelectionStart <= selectedSelection.SelectionStart && removeSelection.SelectionStart + removeSelection.SelectionLenght > selectedSelection.SelectionStart
                         )
                     {
+                        selectedSelection.SelectionLenght -= removeSelection.SelectionStart + removeSelection.SelectionLenght - selectedSelection.SelectionStart;
                         selectedSelection.SelectionStart = removeSelection.SelectionStart + removeSelection.SelectionLenght;
                     }
                 }

@@ -200,5 +200,15 @@ namespace Alvobex.Tests
             }
             Assert.DoesNotContain(@"\qr", new HtmlToRTF().GetRtfAndText("<p align=\"center\">a <strong>b</strong></p>").RTF);
         }
+
+        [Fact]
+        public void AnEraserOverTheStartOfAHighlightKeepsTheHighlightsEnd()
+        {
+            BookIndex index = new BookIndex();
+            index.AddColoringSelection(new ColoringSelection { SelectionStart = 10, SelectionLenght = 20 });
+            index.RemoveColoringSelection(new ColoringSelection { SelectionStart = 5, SelectionLenght = 10 });
+            ColoringSelection left = Assert.Single(index._coloringSelections);
+            Assert.Equal(new[] { 15, 15 }, new[] { left.SelectionStart, left.SelectionLenght });
+        }
     }
 }
