@@ -17,14 +17,14 @@ namespace Alvobex
     public class Search
     {
         // search variable
-        static char search_keyFirstChar;
+        char search_keyFirstChar;
         /// <summary>
-        /// Static, so they hold whichever key SetKey or a word loop last prepared, and every Search
-        /// instance shares them.
+        /// Each Search holds its own, so a search made while another runs leaves that one's key
+        /// alone.
         /// </summary>
-        static char search_KeyLastChar;
-        static int search_keyLenght;
-        static int search_keyMinesLenght;
+        char search_KeyLastChar;
+        int search_keyLenght;
+        int search_keyMinesLenght;
 
         // class property
         BookSearchMode _bookSearchMode;
@@ -37,7 +37,7 @@ namespace Alvobex
         Thread searchThread = null;
         string[] _keys = null;
         string _strictKey = "";
-        static int c1 = 0;
+        int c1 = 0;
         /// <summary>
         /// BookSearchMode is assigned before SetKey because SetKey branches on it. When case is
         /// ignored, the key is normalised first, so only the normalised form is stored.
@@ -88,10 +88,10 @@ namespace Alvobex
             {
                 _strictKey = key;
                 this.OrginalKey = key;
-                Search.search_keyFirstChar = key[0];
-                Search.search_KeyLastChar = key[key.Length - 1];
-                Search.search_keyLenght = key.Length;
-                Search.search_keyMinesLenght = key.Length - 1;
+                this.search_keyFirstChar = key[0];
+                this.search_KeyLastChar = key[key.Length - 1];
+                this.search_keyLenght = key.Length;
+                this.search_keyMinesLenght = key.Length - 1;
             }
             else if (BookSearchMode == BookSearchMode.JustOneWord || BookSearchMode == BookSearchMode.MustContainsAllWord)
             {

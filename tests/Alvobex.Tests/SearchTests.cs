@@ -101,6 +101,19 @@ namespace Alvobex.Tests
         }
 
         [Fact]
+        public void ASearchKeepsItsKeyWhenAnotherSearchIsMade()
+        {
+            BookText book = MakeBook("906", "<p>A red barn.</p>");
+            Search search = new Search("barn", BookSearchMode.Strict, SearchPart.All, false, null);
+            Search.CurrentSearch = search;
+            new Search("fox", BookSearchMode.Strict, SearchPart.All, false, null);
+
+            book.SearchWord();
+
+            Assert.Single(search.SearchResult);
+        }
+
+        [Fact]
         public void AMatchPositionIsOnePastItsSectionStartPlusItsOffsetInTheSectionText()
         {
             BookText book = MakeBook("905", "<p>The red fox.</p>", "<p>A fox sleeps.<br/>A red barn.</p>");
