@@ -79,10 +79,9 @@ namespace Alvobex
 
                 else
                 {
-                    // Books already stored locally keep their row. Only their update date is
-                    // replaced with this machine's current time, and their image is downloaded
-                    // again.
-                    book.Update_Date = DateTime.Now;
+                    // Books already stored locally keep their row. Their changed columns are
+                    // written with the server's update date, which the next update starts from,
+                    // and their image is downloaded again.
                     try
                     {
                         Book.UpdateBookUpdateDate(book);

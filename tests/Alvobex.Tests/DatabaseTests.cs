@@ -74,6 +74,23 @@ namespace Alvobex.Tests
         }
 
         [Fact]
+        public void AnUpdatedBookKeepsTheServersUpdateDate()
+        {
+            Servers.EnsureContentServer();
+            new Book
+            {
+                Book_SiteID = "4", BookName = "Old", Author_ID = "2", Translator_ID = "0", Language = "fa", PageCount = "3",
+                RegisterInSite_Date = new DateTime(2014, 5, 15), Update_Date = new DateTime(2014, 6, 3, 12, 0, 0), Subject_ID = "", Categories = "", AtomicSubject_ID = "", IsActive = true
+            }.Save();
+            Data.LoadBooks();
+
+            UpdateData.UpdateBookList(null, null, null, null, null);
+            File.Delete(Book.GetBookImageDirectory().Replace('\\', '/') + "4");
+
+            Assert.Equal(new DateTime(2014, 6, 4, 10, 0, 0), Book.GetMaxBookUpdateDate());
+        }
+
+        [Fact]
         public void BookUpdateHistoryLeavesTheTranslatorsLoaded()
         {
             new Translator { Translator_SiteID = 3, TranslatorName_Fa = "مترجم", RegisterDate = DateTime.Today, UpdateDate = DateTime.Today }.Save();
