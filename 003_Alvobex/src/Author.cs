@@ -113,12 +113,13 @@ namespace Alvobex
 
         /// <summary>
         /// Reads the shared in-memory Authors table, not the database. The id goes into the filter
-        /// text unquoted, e.g. "12" gives "Author_SiteID=12". Returns null when no row matches.
+        /// text unquoted, e.g. "12" gives "Author_SiteID=12". Returns null when no row matches,
+        /// with the filter cleared as on a match.
         /// </summary>
         public static Author GetAuthorByID(string id)
         {
             Data.AuthorsDataTable.DefaultView.RowFilter = string.Format("Author_SiteID={0}", id);
-            if (Data.AuthorsDataTable.DefaultView.ToTable().Rows.Count == 0) return null;
+            if (Data.AuthorsDataTable.DefaultView.ToTable().Rows.Count == 0) { Data.AuthorsDataTable.DefaultView.RowFilter = ""; return null; }
             else
             {
                 // ToTable copies the filtered rows, so this row belongs to the copy, not to the

@@ -45,6 +45,11 @@ namespace Alvobex.Tests
             Assert.Equal("کتاب", book.BookName);
             Assert.Equal("نویسنده", book.AuthorInfo.AuthorName);
             Assert.False(book.Favorite);
+            // Unknown ids leave the shared views showing every row again.
+            Assert.Null(Book.GetBook("99"));
+            Assert.Null(Author.GetAuthorByID("99"));
+            Assert.Equal(1, Data.BookDataTable.DefaultView.Count);
+            Assert.Equal(1, Data.AuthorsDataTable.DefaultView.Count);
 
             book.UpdateFavorite(true);
             Data.LoadBooks();
