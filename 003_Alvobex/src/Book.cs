@@ -346,7 +346,6 @@ namespace Alvobex
         {
             System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
             doc.LoadXml(this.Chapters);
-            Clipboard.SetText(this.Chapters);
             List<TreeNode> rootNodes = new List<TreeNode>();
 
             System.Xml.XmlNodeList chapterNodes = null;

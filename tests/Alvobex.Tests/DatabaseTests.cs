@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace Alvobex.Tests
@@ -93,6 +94,16 @@ namespace Alvobex.Tests
             File.Delete(Book.GetBookImageDirectory().Replace('\\', '/') + "4");
 
             Assert.Equal(new DateTime(2014, 6, 4, 10, 0, 0), Book.GetMaxBookUpdateDate());
+        }
+
+        [Fact]
+        public void ChapterNodesAreBuiltWithoutTouchingTheClipboard()
+        {
+            System.Windows.Forms.Clipboard.SetText("mine");
+            Book book = new Book { Chapters = "<?xml version=\"1.0\"?><indexs><index><title>One</title></index></indexs>" };
+
+            Assert.Equal("One", book.GetChaptersNodes().Single().Text);
+            Assert.Equal("mine", System.Windows.Forms.Clipboard.GetText());
         }
 
         [Fact]
