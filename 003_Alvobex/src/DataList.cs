@@ -223,8 +223,8 @@ namespace Alvobex
         }
 
         /// <summary>
-        /// Deletes every row in the list. It must not run while the owning table's Rows are being
-        /// enumerated.
+        /// Deletes every row in the list, then empties the list. It must not run while the owning
+        /// table's Rows are being enumerated.
         /// </summary>
         static void ClearAbsoluteRows(List<DataRow> rows)
         {
@@ -232,6 +232,7 @@ namespace Alvobex
             {
                 rows[i].Delete();
             }
+            rows.Clear();
         }
 
         /// <summary>
@@ -485,14 +486,13 @@ namespace Alvobex
                 node.ParentNode = baseNode;
 
                 InsertCategoriesNodeBook(node, _bookTable, showListModel, markSelectedBook);
+                AddCatChild(node, item, showListModel, markSelectedBook);
 
                 if (node.Checked)
                 {
                     baseNode.Checked = true;
                     baseNode.BackColor = Color.LightBlue;
                 }
-
-                AddCatChild(node, item, showListModel, markSelectedBook);
             }
         }
 
