@@ -240,7 +240,7 @@ namespace Alvobex
             key = key.Trim();
             // In All mode the whole phrase is one key and must appear as it stands. Otherwise the
             // text is split on spaces and any one word is enough, e.g. "a b" matches "xa" or "by".
-            searchKeys = searchMode == SearchMode.All ? new string[] { key } : key.Split(new Char[] { ' ' });
+            searchKeys = searchMode == SearchMode.All ? new string[] { key } : key.Split(new Char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
             resultNode = new List<TreeNode>();
 
             GetSearchResult(_authorsOrginalNodes);

@@ -87,8 +87,10 @@ namespace Alvobex
             }
             Application.DoEvents();
             // From the multi-language path this forces name grouping, and the caller's
-            // RefreshBookList then rebuilds by name.
+            // RefreshBookList then rebuilds by name; the mode button and menu show it.
             CurrentShowBookListMode = ShowBookListMode.ByBookName;
+            btnListMode.TextCode = tpAllBook_tsmiBookName.TextCode;
+            SelectShowMode(tpAllBook_tsmiBookName);
             // پس از انتخاب زبان بصورت اتوماتیک روی گزینه نام کتاب میایستد
             Set_btnSelectedBookLanguage_ImageAndText();
             if (tvLists.Nodes.Count > 0)
@@ -402,9 +404,9 @@ namespace Alvobex
         private void SearchKey(string key, SearchMode searchMode)
         {
             key = key.Trim();
-            // OneWord keeps the trimmed text as a single key, while AllWords splits it on single
-            // spaces.
-            searchKeys = (searchMode == SearchMode.OneWord) ? new string[] { key } : key.Split(new char[] { ' ' });
+            // OneWord keeps the trimmed text as a single key, while AllWords splits it into the
+            // words between spaces.
+            searchKeys = (searchMode == SearchMode.OneWord) ? new string[] { key } : key.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
             resultNode = new List<TreeNode>();
             GetSearchResult(treeListOrginalNode);
@@ -416,25 +418,27 @@ namespace Alvobex
         {
             foreach (TreeNode nd in nodes)
             {
+                bool matched = false;
                 // Nodes of type Orginal are never matched themselves, but their children are still
                 // searched. Matches at any depth become top-level nodes of the result.
                 if ((nd as STreeNode).NodeType != STreeNodeType.Orginal)
                 {
                     foreach (string s in searchKeys)
                     {
-                        // A node matches when it contains any one key. For "a  b" the keys are
-                        // "a", "" and "b", and the empty key is contained in every text.
+                        // A node matches when it contains any one key.
                         if (nd.Text.Replace("ی", "ي").Contains(s))
                         {
                             // Clone keeps the original node in its own parent, because a node
                             // already in a tree can't be added to another. The clone carries its
-                            // subtree, so a matching parent brings all its children, and a match
-                            // below a matching node shows up twice.
+                            // subtree, so a matching parent brings all its children, and they are
+                            // not searched again.
                             resultNode.Add(nd.Clone() as TreeNode);
+                            matched = true;
                             break;
                         }
                     }
                 }
+                if (matched) continue;
                 TreeNode[] subNode = new TreeNode[nd.Nodes.Count];
                 nd.Nodes.CopyTo(subNode, 0);
                 GetSearchResult(subNode);
