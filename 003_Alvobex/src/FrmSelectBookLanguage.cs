@@ -56,6 +56,8 @@ namespace Alvobex
                     }
                     break;
             }
+            // With no box ticked no CheckedChanged ran, so OK is set here as it would be there.
+            chkLang_CheckedChanged(null, EventArgs.Empty);
         }
         private void SelectAllLanguage()
         {

@@ -318,7 +318,7 @@ namespace Alvobex
                 }
                 catch
                 {
-                    _editorTextColor = Color.FromArgb(255, 255, 217); ;
+                    _editorTextColor = Color.Black;
                 }
             }
         }
