@@ -49,8 +49,8 @@ namespace Alvobex.Tests
             // Unknown ids leave the shared views showing every row again.
             Assert.Null(Book.GetBook("99"));
             Assert.Null(Author.GetAuthorByID("99"));
-            Assert.Equal(1, Data.BookDataTable.DefaultView.Count);
-            Assert.Equal(1, Data.AuthorsDataTable.DefaultView.Count);
+            Assert.Single(Data.BookDataTable.DefaultView);
+            Assert.Single(Data.AuthorsDataTable.DefaultView);
 
             book.UpdateFavorite(true);
             Data.LoadBooks();
