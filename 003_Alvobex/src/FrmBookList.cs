@@ -458,9 +458,8 @@ namespace Alvobex
         }
 
         /// <summary>
-        /// FullPhrase keeps the trimmed text as one key. Other modes split on single spaces, so "a
-        /// b" yields "a", "" and "b". An empty key is contained in every string and therefore
-        /// matches every node.
+        /// FullPhrase keeps the trimmed text as one key. Other modes split it into the words between
+        /// spaces, so "a  b" yields "a" and "b".
         /// </summary>
         private void SearchKey(string key, SearchMode searchMode)
         {
@@ -470,7 +469,7 @@ namespace Alvobex
                 searchKeys = new string[1] { key };
             }
             else
-                searchKeys = key.Split(new char[] { ' ' });
+                searchKeys = key.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
             // The results are clones. treeListOrginalNode stays the untouched source for the next
             // search.
@@ -491,19 +490,23 @@ namespace Alvobex
         {
             foreach (STreeNode n in nodes)
             {
+                bool matched = false;
                 if (n.NodeType != STreeNodeType.Orginal)
                 {
                     foreach (string k in searchKeys)
                     {
                         // Node text gets the same letter replacement as the query in
-                        // SearchTimer_Tick, so both sides are compared in one form.
+                        // SearchTimer_Tick, so both sides are compared in one form. The clone
+                        // carries its subtree, so its children are not searched again.
                         if (n.Text.Replace("ی", "ي").Contains(k))
                         {
                             resultNode.Add(n.Clone() as STreeNode);
+                            matched = true;
                             break;
                         }
                     }
                 }
+                if (matched) continue;
                 STreeNode[] nodesChild = new STreeNode[n.Nodes.Count];
                 n.Nodes.CopyTo(nodesChild, 0);
                 GetSearchResult(nodesChild);
