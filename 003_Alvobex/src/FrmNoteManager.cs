@@ -34,6 +34,9 @@ namespace Alvobex
         private DataTable specificNotes;
         private DataTable noteDataTable = new DataTable();
 
+        // The thread that loads noteDataTable, kept so that a second load does not start while it runs.
+        private Thread notesLoader;
+
         #endregion
 
         #region Public Properties
@@ -100,18 +103,22 @@ namespace Alvobex
         /// </summary>
         private void LoadAllNotes()
         {
+            // Two loads at once would clear and fill the same table together.
+            if (notesLoader != null && notesLoader.IsAlive)
+                return;
+
             // The grid is detached before the worker thread clears and refills the shared table,
             // so those changes don't update a bound control from that thread.
             tpAllNote_gvNotes.DataSource = null;
 
             // Loading runs off the UI thread so the form doesn't wait on the database. As a
             // background thread, it won't keep the process alive after the window closes.
-            Thread thread = new Thread(new ThreadStart(RetrievalNotes))
+            notesLoader = new Thread(new ThreadStart(RetrievalNotes))
             {
                 IsBackground = true
             };
 
-            thread.Start();
+            notesLoader.Start();
         }
 
         /// <summary>
@@ -136,7 +143,6 @@ namespace Alvobex
                 }
             }
 
-            SetRowNumber();
             BinNotesToGridView();
         }
 
@@ -178,6 +184,10 @@ namespace Alvobex
         /// </summary>
         private void BinNotesToGridView()
         {
+            // The form may have been closed while the notes loaded.
+            if (IsDisposed)
+                return;
+
             // Called from the worker thread. Invoke re-runs this method synchronously on the UI
             // thread.
             if (InvokeRequired)
@@ -185,6 +195,9 @@ namespace Alvobex
                 Invoke(new ThreadStart(BinNotesToGridView));
                 return;
             }
+            // Numbered here, on the UI thread, since it also writes the subject table bound to its grid.
+            SetRowNumber();
+
             // Only the designer columns are shown, each bound by index below.
             tpAllNote_gvNotes.AutoGenerateColumns = false;
 

@@ -202,6 +202,24 @@ namespace Alvobex.Tests
         }
 
         [Fact]
+        public void TwoQuickRefreshesListANoteOnceAndAManagerClosedWhileItLoadsIsLeftQuiet()
+        {
+            MakeSubjectWithNote("الف", "یک");
+            Click(_manager, "tpAllNote_btnRefresh_Click");
+            Click(_manager, "tpAllNote_btnRefresh_Click");
+            for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; )
+                Application.DoEvents();
+            Assert.Equal(new[] { "یک" }, Titles(AllNotes));
+
+            // Closed with the load under way: the load finds the window gone.
+            Click(_manager, "tpAllNote_btnRefresh_Click");
+            _manager.Close();
+            for (DateTime end = DateTime.Now.AddSeconds(1); DateTime.Now < end; )
+                Application.DoEvents();
+            Assert.True(_manager.IsDisposed);
+        }
+
+        [Fact]
         public void DeletingASubjectDeletesItsNotesAndTheManagerReloads()
         {
             MakeSubjectWithNote("حذفی", "یادداشت حذفی");
