@@ -114,6 +114,9 @@ namespace Alvobex
 
         private void BinNotesToGridView()
         {
+            // The form may have been closed while the messages loaded.
+            if (IsDisposed)
+                return;
             // Grid controls may only be touched on the UI thread, so this method calls itself
             // again through Invoke.
             if (this.InvokeRequired)
