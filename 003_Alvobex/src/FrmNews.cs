@@ -40,22 +40,22 @@ namespace Alvobex
 
         private void btnBack_Click(object sender, System.EventArgs e)
         {
+            CheckCurrentPageForEnableSButton();
             if (_currentPageNumber > 1)
             {
                 _currentPageNumber--;
                 ShowNews();
             }
-            CheckCurrentPageForEnableSButton();
         }
 
         private void btnForward_Click(object sender, System.EventArgs e)
         {
+            CheckCurrentPageForEnableSButton();
             if (_currentPageNumber < _pageCount)
             {
                 _currentPageNumber++;
                 ShowNews();
             }
-            CheckCurrentPageForEnableSButton();
         }
 
         private void btnShowNewNews_Click(object sender, System.EventArgs e)
@@ -466,8 +466,8 @@ namespace Alvobex
                         _currentPageNumber = int.Parse(txtPage.Text);
                     }
 
-                    ShowNews();
                     CheckCurrentPageForEnableSButton();
+                    ShowNews();
                     pnlControl.Focus();
                 }
                 catch

@@ -70,6 +70,14 @@ namespace Alvobex.Tests
             Wait(() => news.Controls.Count == 15);
             Assert.Equal("1 " + Languages.GetTextByCode(433) + " 2", Field<TextBox>(frm, "txtPage").Text);
             Call(frm, "btnForward_Click");
+            // The page buttons wait for the page.
+            Assert.False(Field<SButton>(frm, "btnBack").Enabled);
+            Wait(() => news.Controls.Count == 3);
+
+            // The page typed again.
+            Field<TextBox>(frm, "txtPage").Text = "2";
+            Call(frm, "txtPage_KeyDown", new KeyEventArgs(Keys.Return));
+            Assert.False(Field<SButton>(frm, "btnBack").Enabled);
             Wait(() => news.Controls.Count == 3);
             NewsPanel item = (NewsPanel)news.Controls[0];
             Assert.Equal("نسخه‌ی تازه‌ی برنامه", item.NewsInfo.Title);
