@@ -447,7 +447,9 @@ namespace Alvobex
                 return;
             if (e.KeyCode == Keys.End) return;
 
-            if (e.KeyCode == Keys.Return)
+            // A Return while a page still loads is left alone: a second load would mix its panels
+            // with those of the first.
+            if (e.KeyCode == Keys.Return && !(showNewsThread != null && showNewsThread.IsAlive))
             {
                 try
                 {

@@ -74,11 +74,13 @@ namespace Alvobex.Tests
             Assert.False(Field<SButton>(frm, "btnBack").Enabled);
             Wait(() => news.Controls.Count == 3);
 
-            // The page typed again.
+            // The page typed again: a second Return while the page loads starts no second load.
             Field<TextBox>(frm, "txtPage").Text = "2";
             Call(frm, "txtPage_KeyDown", new KeyEventArgs(Keys.Return));
             Assert.False(Field<SButton>(frm, "btnBack").Enabled);
-            Wait(() => news.Controls.Count == 3);
+            Call(frm, "txtPage_KeyDown", new KeyEventArgs(Keys.Return));
+            Wait(() => !Field<System.Threading.Thread>(frm, "showNewsThread").IsAlive);
+            Assert.Equal(3, news.Controls.Count);
             NewsPanel item = (NewsPanel)news.Controls[0];
             Assert.Equal("نسخه‌ی تازه‌ی برنامه", item.NewsInfo.Title);
             Assert.NotNull(item.NewsInfo.NewsImage);
