@@ -60,7 +60,7 @@ namespace Update
                 if (languageFileName[languageFileName.Length - 1].ToString() != "\\") languageFileName += "\\";
                 languageFileName += "lang.lng";
 
-                using (FileStream reader = new FileStream(languageFileName, FileMode.Open, FileAccess.ReadWrite))
+                using (FileStream reader = new FileStream(languageFileName, FileMode.Open, FileAccess.Read))
                 {
                     BinaryFormatter bf = new BinaryFormatter();
                     bf.Binder = new LanguageFileBinder();
