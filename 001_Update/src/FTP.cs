@@ -37,6 +37,8 @@ namespace Update
 
             byte[] buf = new byte[65535];
 
+            // Without a content length (-1) the bar keeps its marquee style.
+            if (FileSize < 0) prgsBar = null;
             if (prgsBar != null) SetProgressBarMaximum((int)FileSize);
             int totalBytes = 0;
             do

@@ -14,7 +14,7 @@ namespace Alvobex.Tests
     /// <summary>Jobs 23 and 24: Update.exe's form downloads Library.zip, unpacks it over the program folder and starts the program.</summary>
     public class UpdaterTests
     {
-        private static string MakeProgramFolder(byte[] zip, ManualResetEvent stall)
+        private static string MakeProgramFolder(byte[] zip, ManualResetEvent stall, bool sendLength = true)
         {
             string dir = Path.Combine(Path.GetTempPath(), "upd-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -35,7 +35,8 @@ namespace Alvobex.Tests
                 try
                 {
                     HttpListenerResponse resp = listener.GetContext().Response;
-                    resp.ContentLength64 = zip.Length;
+                    if (sendLength) resp.ContentLength64 = zip.Length;
+                    else resp.KeepAlive = false; // sent chunked, and the connection ends with the answer
                     int first = stall == null ? zip.Length : 1000;
                     resp.OutputStream.Write(zip, 0, first);
                     resp.OutputStream.Flush();
@@ -98,6 +99,18 @@ namespace Alvobex.Tests
             Assert.Equal(200000, new FileInfo(Path.Combine(dir, "sub", "data.bin")).Length);
             for (int i = 0; i < 50 && !File.Exists(Path.Combine(dir, "started")); i++) Thread.Sleep(100);
             Assert.True(File.Exists(Path.Combine(dir, "started")));
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void DownloadsWithoutContentLengthAndUnpacks()
+        {
+            string dir = MakeProgramFolder(MakeZip(), null, false);
+
+            RunUntilClosed(new FrmUpdateFirst(), null);
+
+            Assert.Equal("new", File.ReadAllText(Path.Combine(dir, "readme.txt")));
+            for (int i = 0; i < 50 && !File.Exists(Path.Combine(dir, "started")); i++) Thread.Sleep(100);
             Directory.Delete(dir, true);
         }
 
