@@ -287,7 +287,7 @@ namespace Update
                 }
                 catch
                 {
-                    _editorTextColor = Color.FromArgb(255, 255, 217);
+                    _editorTextColor = Color.Black;
                 }
             }
         }

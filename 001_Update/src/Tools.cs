@@ -31,11 +31,6 @@ namespace Update
             {
                 if (ctrl.Font.Name.ToLower() != "calibri")
                     ctrl.Font = new Font(Update.Registery.ProgramFont.Name, Update.Registery.ProgramFont.Size, ctrl.Font.Style);
-
-                foreach (Control cr in ctrl.Controls)
-                {
-                    SetFont(cr);
-                }
             }
             catch
             {
@@ -45,6 +40,11 @@ namespace Update
                         ctrl.Font = new Font(Update.Registery.ProgramFont.Name, Update.Registery.ProgramFont.Size, FontStyle.Bold);
                 }
                 catch { }
+            }
+
+            foreach (Control cr in ctrl.Controls)
+            {
+                SetFont(cr);
             }
         }
 
