@@ -1001,7 +1001,7 @@ namespace PDFViewer
             try
             {
                 // Any failure to start Acrobat is ignored.
-                Process.Start(adobePath, PdfFileAddress);
+                Process.Start(adobePath, "\"" + PdfFileAddress + "\"");
             }
             catch { }
         }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using PDFViewer;
 using UglyToad.PdfPig.Core;
 using UglyToad.PdfPig.Fonts.Standard14Fonts;
@@ -117,6 +118,33 @@ namespace Alvobex.Tests
                 Assert.Equal(500, Box(viewer, 3).VirtualWidth);
                 Assert.Equal(1, viewer.CurrentPageNumber);
             });
+        }
+
+        [Fact]
+        public void AcrobatGetsAPathWithSpacesAsOneArgument()
+        {
+            string pdf = Path.Combine(Path.GetTempPath(), "viewer copy " + Guid.NewGuid().ToString("N") + ".pdf");
+            File.Move(MakePdf(1), pdf);
+            string acrobat = Path.Combine(Path.GetTempPath(), "acrobat-" + Guid.NewGuid().ToString("N"));
+            File.WriteAllText(acrobat, "#!/bin/sh\necho \"$1\" > $0.tmp && mv $0.tmp $0.args\n");
+            Process.Start("chmod", "+x " + acrobat).WaitForExit();
+            using (var key = Registry.ClassesRoot.CreateSubKey(@"Software\Adobe\Acrobat\Exe"))
+                key.SetValue("", acrobat);
+            try
+            {
+                WithViewer(pdf, viewer =>
+                {
+                    Find<Button>(viewer, "btnOpenInAcrobat").PerformClick();
+                    WaitFor(() => File.Exists(acrobat + ".args"));
+                    Assert.Equal(pdf + "\n", File.ReadAllText(acrobat + ".args"));
+                });
+            }
+            finally
+            {
+                Registry.ClassesRoot.DeleteSubKey(@"Software\Adobe\Acrobat\Exe");
+                File.Delete(acrobat);
+                File.Delete(acrobat + ".args");
+            }
         }
 
         [Fact]
