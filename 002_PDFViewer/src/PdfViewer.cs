@@ -841,6 +841,7 @@ namespace PDFViewer
                         // Leaving the window drops the image and clears the flag, so the page is
                         // rendered again when it comes back.
                         _p.RequestedForLoad = false;
+                        _p.Image.Dispose();
                         _p.Image = null;
                         _p.Visible = false;
                     }

@@ -91,6 +91,7 @@ namespace Alvobex.Tests
                 // The first two pages fit in the load window, and both are rendered at once.
                 WaitFor(() => Box(viewer, 0).Image != null && Box(viewer, 1).Image != null);
                 Assert.Equal(625, Box(viewer, 1).Image.Width);
+                var first = Box(viewer, 0).Image;
 
                 Find<Button>(viewer, "btnNextPage").PerformClick();
                 Assert.Equal(2, viewer.CurrentPageNumber);
@@ -99,6 +100,8 @@ namespace Alvobex.Tests
                 viewer.btnLastPage_Click(null, null);
                 Assert.Equal("4", txtPage.Text);
                 Assert.Equal(0, Box(viewer, 3).VirtualTop);
+                // The first page left the load window: its bitmap is freed.
+                Assert.Throws<ArgumentException>(() => first.Width);
 
                 txtPage.Text = "3";
                 typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
