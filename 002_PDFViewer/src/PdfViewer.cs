@@ -748,7 +748,7 @@ namespace PDFViewer
         {
             if (e.Button == MouseButtons.Left)
             {
-                if (mouseDownTimePosition - e.Location.X != 0)
+                if (mouseDownTimePosition - e.Location.Y != 0)
                 {
                     int nv = mouseDownTimePosition - e.Location.Y;
                     if (nv + vScrollBar1.Value <= vScrollBar1.Minimum)
