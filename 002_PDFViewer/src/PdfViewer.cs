@@ -477,11 +477,11 @@ namespace PDFViewer
             float _t = 1;
             if (picHeader.VirtualWidth != pnlContainer.Width - 2)
             {
-                // Fit to width in track bar tenths. The result must fall in 1..22, the designer's
-                // range, or setting Value throws.
+                // Fit to width in track bar tenths, held in 1..22, the designer's range, since
+                // setting Value outside it throws.
                 _t = ((pnlContainer.Width - 2) * 10) / realWidth;
 
-                trackBar1.Value = Convert.ToInt32(_t);
+                trackBar1.Value = Math.Max(trackBar1.Minimum, Math.Min(trackBar1.Maximum, Convert.ToInt32(_t)));
                 _t = _t / 10;
                 trackBar1_Scroll(null, null);
             }
@@ -495,7 +495,7 @@ namespace PDFViewer
                 // Same as fit to width, but using the panel height.
                 _t = ((pnlContainer.Height - 2) * 10) / realHeight;
 
-                trackBar1.Value = Convert.ToInt32(_t);
+                trackBar1.Value = Math.Max(trackBar1.Minimum, Math.Min(trackBar1.Maximum, Convert.ToInt32(_t)));
                 _t = _t / 10;
                 trackBar1_Scroll(null, null);
             }

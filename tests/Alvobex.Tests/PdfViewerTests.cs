@@ -120,6 +120,11 @@ namespace Alvobex.Tests
                 Assert.Equal("80 % ", Find<Label>(viewer, "lblZoom").Text);
                 Assert.Equal(500, Box(viewer, 3).VirtualWidth);
                 Assert.Equal(1, viewer.CurrentPageNumber);
+
+                // A page far narrower than the viewer fits at the largest zoom the bar has.
+                viewer.Parent.Width = 3000;
+                Find<Button>(viewer, "btnFitToPage").PerformClick();
+                Assert.Equal("220 % ", Find<Label>(viewer, "lblZoom").Text);
             });
         }
 
