@@ -139,9 +139,6 @@ namespace Alvobex
                 mstream.ToArray().CopyTo(buffer, 0);
                 // Place array into file
                 fst.Write(buffer, 0, 2000);
-
-                // Closes the file
-                fst.Close();
             }
             finally
             {
@@ -230,9 +227,6 @@ namespace Alvobex
                     }
                     SaveFile(fileByte, destinationAddress);
                 }
-
-                fst.Close();
-                fst.Dispose();
             }
 
         }
