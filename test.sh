@@ -8,8 +8,10 @@ dotnet build Alvobex.slnx -v q -nologo
 export MONO_IOMAP=all
 log=$(mktemp)
 set +e
-timeout 2400 xvfb-run -a -s "-screen 0 1400x900x24" mono bin/xunit.console.exe bin/Alvobex.Tests.dll -noappdomain -parallel none | tee "$log"
-rc=${PIPESTATUS[0]}
+# Into a file, not a pipe: a server that a crashed run leaves behind would hold a pipe open.
+timeout -k 30 2400 xvfb-run -a -s "-screen 0 1400x900x24" mono bin/xunit.console.exe bin/Alvobex.Tests.dll -noappdomain -parallel none > "$log" 2>&1
+rc=$?
+cat "$log"
 set -e
 # The plain closing line: N passed, N failed.
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' "$log" | tail -1 |

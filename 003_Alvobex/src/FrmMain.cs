@@ -297,7 +297,14 @@ namespace Alvobex
                 newMsgCount = MisatixMessage.GetNewMessages();
                 if (newMsgCount > 0)
                 {
-                    this.Invoke(new ThreadStart(CheckNewMessage));
+                    try
+                    {
+                        this.Invoke(new ThreadStart(CheckNewMessage));
+                    }
+                    catch (InvalidOperationException) when (!this.IsHandleCreated)
+                    {
+                        // The main window was closed while the count was fetched: nothing is offered.
+                    }
                 }
             }
             else

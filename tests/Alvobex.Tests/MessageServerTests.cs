@@ -156,6 +156,31 @@ namespace Alvobex.Tests
         }
 
         [Fact]
+        public void AMainWindowClosedWhileTheMessagesAreCountedOffersNothing()
+        {
+            Register("پیام " + Guid.NewGuid() + " ");
+            FrmMain main = new FrmMain();
+            IntPtr handle = main.Handle;
+            main.Dispose();
+            Exception thrown = null;
+            Thread check = new Thread(() =>
+            {
+                try
+                {
+                    typeof(FrmMain).GetMethod("CheckNewMessage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, null);
+                }
+                catch (TargetInvocationException e)
+                {
+                    thrown = e.InnerException;
+                }
+            });
+            check.Start();
+            check.Join();
+
+            Assert.Null(thrown);
+        }
+
+        [Fact]
         public void AMessageOpensIsMarkedReadAndIsDeleted()
         {
             string title = "پیام " + Guid.NewGuid() + " ";
