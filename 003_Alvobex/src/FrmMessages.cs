@@ -118,9 +118,10 @@ namespace Alvobex
             if (IsDisposed)
                 return;
             // Grid controls may only be touched on the UI thread, so this method calls itself
-            // again through Invoke.
-            if (this.InvokeRequired)
-                this.Invoke(new ThreadStart(BinNotesToGridView));
+            // again through Invoke. The grid is asked, not the form: under Mono this form, shown in
+            // an MDI window, can report no InvokeRequired, and its Invoke then runs on the calling thread.
+            if (gvMessages.InvokeRequired)
+                gvMessages.Invoke(new ThreadStart(BinNotesToGridView));
             else
             {
                 gvMessages.AutoGenerateColumns = false;

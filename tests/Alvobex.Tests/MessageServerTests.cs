@@ -128,7 +128,11 @@ namespace Alvobex.Tests
         private static FrmMessages OpenList(Form parent)
         {
             FrmMessages list = new FrmMessages { MdiParent = parent };
+            Thread boundOn = null;
+            Grid(list).DataSourceChanged += (s, e) => boundOn = Thread.CurrentThread;
             Run(list.Show, () => Grid(list).DataSource != null);
+            // The rows are bound on the UI thread, also in an MDI window.
+            Assert.Same(Thread.CurrentThread, boundOn);
             return list;
         }
 
