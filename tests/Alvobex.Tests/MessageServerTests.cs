@@ -163,6 +163,8 @@ namespace Alvobex.Tests
         public void AMainWindowClosedWhileTheMessagesAreCountedOffersNothing()
         {
             Register("پیام " + Guid.NewGuid() + " ");
+            // The window gets a handle without being shown, so its own check does not start; it is
+            // closed before the check, run on its own thread as at start, has the count.
             FrmMain main = new FrmMain();
             IntPtr handle = main.Handle;
             main.Dispose();
